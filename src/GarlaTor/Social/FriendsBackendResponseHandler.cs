@@ -1,0 +1,7 @@
+namespace GarlaTor.Social
+{
+	/// <summary>
+	/// Signature for callbacks that receive a single FriendsBackendResponse argument.
+	/// </summary>
+	public delegate void FriendsBackendResponseHandler(FriendsBackendResponse response);
+}

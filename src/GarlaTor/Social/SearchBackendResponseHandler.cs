@@ -1,0 +1,7 @@
+namespace GarlaTor.Social
+{
+	/// <summary>
+	/// Signature for callbacks that receive a single SearchBackendResponse argument.
+	/// </summary>
+	public delegate void SearchBackendResponseHandler(SearchBackendResponse response);
+}

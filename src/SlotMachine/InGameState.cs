@@ -1,0 +1,55 @@
+namespace SlotMachine
+{
+  /// <summary>
+  /// Implicit values from 0; LOADING is the default and POST_REWARDING_STATE is 42.
+  /// </summary>
+  public enum InGameState
+  {
+    LOADING,
+    IDLE,
+    GIFT_SPIN,
+    JACKPOT_INFO,
+    VALIDATE_BET,
+    INSUFFICIENT_COINS,
+    SPINNING,
+    SPIN_RESULT_ADJUSTMENT,
+    ANALYZE_RESULT,
+    FYBER_ADS,
+    COMMENDATION,
+    BIG_WIN_MULTIPLIER,
+    BIGGEST_WIN,
+    ITEM_ANIMATIONS,
+    COLLECTIBLE,
+    JOKER,
+    BONUS_TRIGGER,
+    MINIGAME,
+    FINALIZE_RESULT,
+    SNEAK_PEAK,
+    BIG_WIN_SHARE,
+    LEVEL_UP,
+    UNLOCKED_GAME,
+    DAILY_CHALLENGE_POPUP,
+    DAILY_CHALLENGE,
+    SCATTER,
+    DISPLAY_LINES,
+    SCATTER_RESULTS,
+    GAMBLE_STATE,
+    JACKPOT_QUALIFY_CHECK,
+    IOS_PUSH_NOTIF,
+    BIG_WIN_SHARE_POPUP,
+    BIGGEST_WIN_SCREEN,
+    GIFT_SPIN_RESULTS,
+    TOURNAMENT_REWARD_CLAIM,
+    PAUSE_MENU,
+    SUPER_SPIN_RESULTS,
+    SPECIAL_SPINS_UPDATE,
+    SPECIAL_FEATURE_TRIGGER,
+    SPECIAL_FEATURE_RESULT,
+    SECOND_CHANCE_SNEAK_PEAK,
+    FEATURE_UNLOCKED,
+    /// <summary>
+    /// Append new states at the end; inserting shifts every later value.
+    /// </summary>
+    POST_REWARDING_STATE
+  }
+}
