@@ -1,0 +1,9 @@
+namespace Casino.BlackJack
+{
+  /// <summary>
+  /// One blackjack game's state, as IBlackJackGameServer passes it.
+  /// </summary>
+  public class BlackJackGameData
+  {
+  }
+}

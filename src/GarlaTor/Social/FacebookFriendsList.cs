@@ -1,0 +1,9 @@
+namespace GarlaTor.Social
+{
+  /// <summary>
+  /// The player's friends, as IFacebookService gives them.
+  /// </summary>
+  public class FacebookFriendsList
+  {
+  }
+}
