@@ -1,0 +1,37 @@
+using System;
+using SlotMachine;
+using SlotMachine.Reels;
+using UnityEngine;
+
+namespace Game.Tests
+{
+	/// <summary>
+	/// Builds the scene objects that a machine's scene would hold, as the host does, and takes
+	/// them down after each test.
+	/// </summary>
+	public class Scene : IDisposable
+	{
+		public readonly GameObject root = new GameObject("Scene");
+
+		public Scene()
+		{
+			PlayerPrefs.DeleteAll();
+			UnityEngine.Random.InitState(7);
+			Add<ReelDataCenter>("ReelDataCenter").LoadTheme(Machine.LUCKY_CLASSIC_777);
+			Add<ReelHandler>("ReelHandler");
+			Add<BetsManager>("BetsManager");
+		}
+
+		public T Add<T>(string name) where T : Component, new()
+		{
+			GameObject go = new GameObject(name);
+			go.transform.SetParent(root.transform);
+			return go.AddComponent<T>();
+		}
+
+		public virtual void Dispose()
+		{
+			UnityEngine.Object.Destroy(root);
+		}
+	}
+}
