@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using GarlaTor.Core;
 using SlotMachine;
 using SlotMachine.Reels;
 using UnityEngine;
@@ -29,9 +31,25 @@ namespace Game.Tests
 			return go.AddComponent<T>();
 		}
 
+		/// <summary>
+		/// Starts the Swrve SDK with the resources that the server would send, and registers the
+		/// game's Swrve service.
+		/// </summary>
+		public void StartSwrve(string resourcesJson)
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, resourcesJson);
+			Environment.SetEnvironmentVariable("SWRVE_RESOURCES_FILE", file);
+			Add<SwrveComponent>("Swrve");
+			Environment.SetEnvironmentVariable("SWRVE_RESOURCES_FILE", null);
+			File.Delete(file);
+			Services.Register("default", new SwrveService());
+		}
+
 		public virtual void Dispose()
 		{
 			UnityEngine.Object.Destroy(root);
+			Services.Register<SwrveService>("default", null);
 		}
 	}
 }
