@@ -24,6 +24,25 @@ namespace Game.Tests
 			Add<BetsManager>("BetsManager");
 		}
 
+		/// <summary>
+		/// The five reels under the ReelHandler, 200 apart, with the wilds, the sticky handler and
+		/// the sound managers that the reel visuals use.
+		/// </summary>
+		public void AddReels()
+		{
+			for (int reel = 0; reel < 5; reel++)
+			{
+				GameObject reelObject = new GameObject("Reel " + reel);
+				reelObject.transform.SetParent(ReelHandler.Instance.transform);
+				reelObject.transform.localPosition = new Vector3(200f * reel, 0f, 0f);
+				reelObject.AddComponent<Reel>();
+			}
+			Add<WildsHandler>("Wilds");
+			Add<ResultAdjustmentsHandler>("ResultAdjustments").Initialize();
+			Add<Core.IXRORIOSoundManager>("CasinoSounds");
+			Add<PCSSoundManager>("SlotSounds");
+		}
+
 		public T Add<T>(string name) where T : Component, new()
 		{
 			GameObject go = new GameObject(name);

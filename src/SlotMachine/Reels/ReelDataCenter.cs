@@ -16,6 +16,8 @@ namespace SlotMachine.Reels
 			public ThemeData themeData;
 			public ReelStatsData statsData;
 			public ReelItemData[] itemsData;
+			public ReelData reelData = new ReelData();
+			public AtlasSpriteDictionary.Atlas[] atlases = new AtlasSpriteDictionary.Atlas[0];
 		}
 
 		private static ReelDataCenter instance;
@@ -27,6 +29,8 @@ namespace SlotMachine.Reels
 		public ThemeData CurrentThemeData { get; private set; }
 		public ReelStatsData StatsData { get; private set; }
 		public ReelItemData[] ItemsData { get; private set; }
+		public ReelData ReelData { get; private set; }
+		public AtlasSpriteDictionary.Atlas[] Atlases { get; private set; }
 		public RTPtype RTPType { get; private set; }
 
 		public int WildStatIndex
@@ -61,6 +65,8 @@ namespace SlotMachine.Reels
 			CurrentThemeData = theme.themeData;
 			StatsData = theme.statsData;
 			ItemsData = theme.itemsData;
+			ReelData = theme.reelData;
+			Atlases = theme.atlases;
 			SetRTPType(RTPtype.NORMAL, true);
 		}
 

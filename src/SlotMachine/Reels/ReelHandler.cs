@@ -3,7 +3,8 @@ using UnityEngine;
 namespace SlotMachine.Reels
 {
 	/// <summary>
-	/// The reels of the open machine and the data of the items they show.
+	/// The reels of the open machine (its Reel children, in order) and the data of the items
+	/// they show.
 	/// </summary>
 	public class ReelHandler : MonoBehaviour
 	{
@@ -26,6 +27,53 @@ namespace SlotMachine.Reels
 			}
 		}
 
+		private Reel[] Reels
+		{
+			get { return GetComponentsInChildren<Reel>(true); }
+		}
+
+		public int ReelCount
+		{
+			get { return Reels.Length; }
+		}
+
+		public Reel GetReel(int reel)
+		{
+			return Reels[reel];
+		}
+
+		public void SpinReels()
+		{
+			foreach (Reel reel in Reels)
+			{
+				reel.Spin();
+			}
+		}
+
+		/// <summary>
+		/// Each reel stops on the result's strip indices, and the wilds of the result are shown.
+		/// </summary>
+		public void StopReels(ReelResults result)
+		{
+			Reel[] reels = Reels;
+			int rows = result.resultArray.Length;
+			for (int reel = 0; reel < reels.Length; reel++)
+			{
+				int[] indices = new int[rows];
+				int[] items = new int[rows];
+				for (int row = 0; row < rows; row++)
+				{
+					indices[row] = result.resultReelItemArray[row][reel];
+					items[row] = result.resultArray[row][reel];
+				}
+				reels[reel].Stop(indices, items);
+			}
+			if (WildsHandler.Instance != null)
+			{
+				WildsHandler.Instance.ShowWilds(result);
+			}
+		}
+
 		/// <summary>
 		/// The theme's data of the item, or null for an item the theme doesn't have.
 		/// </summary>
@@ -33,6 +81,30 @@ namespace SlotMachine.Reels
 		{
 			ReelItemData[] items = ReelDataCenter.Instance.ItemsData;
 			return (item >= 0 && item < items.Length) ? items[item] : null;
+		}
+
+		/// <summary>
+		/// The item at that index of the reel's strip.
+		/// </summary>
+		public ReelItem GetReelItemOnReel(int index, int reel)
+		{
+			return GetReelItem(ReelDataCenter.Instance.StatsData.reelData[reel].reelItemIndex[index]);
+		}
+
+		public ReelItem GetReelItem(int item)
+		{
+			return new ReelItem(GetItemData(item));
+		}
+
+		public ReelItemVisualData_Json GetReelItemVisualData(int item)
+		{
+			ReelItemData data = GetItemData(item);
+			return data != null ? data.VisualData : null;
+		}
+
+		public ReelData GetReelData()
+		{
+			return ReelDataCenter.Instance.ReelData;
 		}
 	}
 }

@@ -138,6 +138,7 @@ namespace SlotMachine.Reels
 		/// </summary>
 		public void AddLineResult(LineResultData lineResult, LineData lineData)
 		{
+			lineResult.LineData = lineData;
 			lineResults.Add(lineResult);
 			linePayout += lineResult.PayoutOfStreak;
 

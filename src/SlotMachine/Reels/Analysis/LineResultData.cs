@@ -1,3 +1,4 @@
+using SlotMachine.Lines;
 using SlotMachine.Math;
 
 namespace SlotMachine.Reels.Analysis
@@ -33,6 +34,10 @@ namespace SlotMachine.Reels.Analysis
 		public StreakDirection Direction { get; set; }
 
 		public ReelTwinItemsData TwinsData { get; set; }
+		/// <summary>
+		/// The line's cells, set when the line pays.
+		/// </summary>
+		public LineData LineData { get; set; }
 
 		public LineResultData(int lineId, int[] items, ReelStatsData statsData, ReelTwinItemsData twinsData)
 		{

@@ -1,0 +1,13 @@
+namespace SlotMachine.Effects
+{
+	/// <summary>
+	/// One paying line's effects: the item it pays, the reels that matched and each reel's cell.
+	/// </summary>
+	public class LineResultEffectsData
+	{
+		public int lineId;
+		public int lineItem;
+		public bool[] matches;
+		public ItemResultEffectsData[] itemsData;
+	}
+}
