@@ -45,26 +45,6 @@ namespace Game.Tests
 			return animations.itemGroups[item].rowAnimations[row].GetReelAnimation(reel);
 		}
 
-		private ReelBgGroup Backgrounds()
-		{
-			GameObject group = new GameObject("ReelBGs");
-			group.transform.SetParent(scene.root.transform);
-			for (int id = 1; id <= 5; id++)
-			{
-				GameObject bg = new GameObject("ReelBG " + id);
-				bg.transform.SetParent(group.transform);
-				bg.AddComponent<SpriteRenderer>();
-				ReelBg reelBg = bg.AddComponent<ReelBg>();
-				SceneLoader.SetField(reelBg, "id", id);
-				SceneLoader.SetField(reelBg, "normalBGName", "reel_bg_normal");
-				SceneLoader.SetField(reelBg, "bonusGlowBGName", "reel_bg_bonus");
-				SceneLoader.SetField(reelBg, "scatterGlowBGName", "reel_bg_scatter");
-				SceneLoader.SetField(reelBg, "wildGlowBGName", "reel_bg_wild");
-				SceneLoader.SetField(reelBg, "atlasName", "reel_backgrounds");
-			}
-			return group.AddComponent<ReelBgGroup>();
-		}
-
 		private static string[] Played()
 		{
 			return IXRORIOSoundManager.Instance.GetComponent<AudioSource>().played.Select(clip => clip.name).ToArray();
@@ -73,7 +53,7 @@ namespace Game.Tests
 		[Fact]
 		public void Bonus_reels_play_the_bonus_sounds_in_turn_once_per_reel_until_reset()
 		{
-			ReelBgGroup group = Backgrounds();
+			ReelBgGroup group = scene.AddBackgrounds();
 
 			group.HighlightBG(1, ReelItemType.BONUS);
 			group.HighlightBG(2, ReelItemType.BONUS);
@@ -94,7 +74,7 @@ namespace Game.Tests
 		[InlineData(ReelItemType.NORMAL, "reel_bg_normal", 1f, 1f, 1f)]
 		public void A_highlight_gives_the_background_its_sprite_and_tint(ReelItemType type, string sprite, float r, float g, float b)
 		{
-			ReelBgGroup group = Backgrounds();
+			ReelBgGroup group = scene.AddBackgrounds();
 
 			group.HighlightBG(2, ReelItemType.JOKER);
 			group.HighlightBG(2, type);

@@ -25,22 +25,57 @@ namespace Game.Tests
 		}
 
 		/// <summary>
-		/// The five reels under the ReelHandler, 200 apart, with the wilds, the sticky handler and
-		/// the sound managers that the reel visuals use.
+		/// The five reels under the ReelHandler, with the wilds, the sticky handler and the sound
+		/// managers that the reel visuals use.
 		/// </summary>
 		public void AddReels()
 		{
-			for (int reel = 0; reel < 5; reel++)
-			{
-				GameObject reelObject = new GameObject("Reel " + reel);
-				reelObject.transform.SetParent(ReelHandler.Instance.transform);
-				reelObject.transform.localPosition = new Vector3(200f * reel, 0f, 0f);
-				reelObject.AddComponent<Reel>();
-			}
+			ReelHandler.Instance.BuildReels(5);
 			Add<WildsHandler>("Wilds");
 			Add<ResultAdjustmentsHandler>("ResultAdjustments").Initialize();
 			Add<Core.IXRORIOSoundManager>("CasinoSounds");
 			Add<PCSSoundManager>("SlotSounds");
+		}
+
+		/// <summary>
+		/// The reel backgrounds, ids 1 to 5, with the shipped theme's sprite names.
+		/// </summary>
+		public ReelBgGroup AddBackgrounds()
+		{
+			GameObject group = new GameObject("ReelBGs");
+			group.transform.SetParent(root.transform);
+			for (int id = 1; id <= 5; id++)
+			{
+				GameObject bg = new GameObject("ReelBG " + id);
+				bg.transform.SetParent(group.transform);
+				bg.AddComponent<SpriteRenderer>();
+				ReelBg reelBg = bg.AddComponent<ReelBg>();
+				SceneLoader.SetField(reelBg, "id", id);
+				SceneLoader.SetField(reelBg, "normalBGName", "reel_bg_normal");
+				SceneLoader.SetField(reelBg, "bonusGlowBGName", "reel_bg_bonus");
+				SceneLoader.SetField(reelBg, "scatterGlowBGName", "reel_bg_scatter");
+				SceneLoader.SetField(reelBg, "wildGlowBGName", "reel_bg_wild");
+				SceneLoader.SetField(reelBg, "atlasName", "reel_backgrounds");
+			}
+			return group.AddComponent<ReelBgGroup>();
+		}
+
+		/// <summary>
+		/// A machine's scene around the reels, opened on the shipped machine.
+		/// </summary>
+		public SlotMachineManager OpenMachine()
+		{
+			AddReels();
+			Add<SlotPlayerManager>("Player");
+			Services.Register("default", new Velrivex.GarlaTor.impl.UserFlagService());
+			GameObject winAnimation = new GameObject("WinAnimation");
+			winAnimation.AddComponent<Animator>();
+			winAnimation.transform.SetParent(root.transform);
+			SlotMachineManager manager = Add<SlotMachineManager>("SlotMachine");
+			SceneLoader.SetField(manager, "reelBgGroup", AddBackgrounds());
+			SceneLoader.SetField(manager, "winAnimation", winAnimation);
+			manager.OpenMachine(Machine.LUCKY_CLASSIC_777);
+			return manager;
 		}
 
 		public T Add<T>(string name) where T : Component, new()

@@ -8,6 +8,8 @@ namespace SlotMachine.Reels
 	/// </summary>
 	public class ReelHandler : MonoBehaviour
 	{
+		public const float REEL_SPACING = 200f;
+
 		private static ReelHandler instance;
 		public static ReelHandler Instance
 		{
@@ -40,6 +42,20 @@ namespace SlotMachine.Reels
 		public Reel GetReel(int reel)
 		{
 			return Reels[reel];
+		}
+
+		/// <summary>
+		/// Adds the reels that are missing up to count, REEL_SPACING apart.
+		/// </summary>
+		public void BuildReels(int count)
+		{
+			for (int reel = ReelCount; reel < count; reel++)
+			{
+				GameObject reelObject = new GameObject("Reel " + reel);
+				reelObject.transform.SetParent(transform);
+				reelObject.transform.localPosition = new Vector3(REEL_SPACING * reel, 0f, 0f);
+				reelObject.AddComponent<Reel>();
+			}
 		}
 
 		public void SpinReels()
