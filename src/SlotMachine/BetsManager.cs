@@ -33,5 +33,18 @@ namespace SlotMachine
 				instance = null;
 			}
 		}
+	
+		/// <summary>
+		/// Brings the coins UI in line with the player's coins, which are kept on this device,
+		/// then calls onSynced.
+		/// </summary>
+		public void SyncCash(System.Action onSynced)
+		{
+			SlotEventUtils.UpdatePlayerCoinsUI(0f);
+			if (onSynced != null)
+			{
+				onSynced();
+			}
+		}
 	}
 }

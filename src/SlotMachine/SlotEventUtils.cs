@@ -8,6 +8,8 @@ namespace SlotMachine
 	public class SlotEventUtils
 	{
 		public const string UPDATE_COINS_UI = "UPDATE_PLAYER_COINS_UI";
+		public const string UPDATE_GEMS_UI = "UPDATE_PLAYER_GEMS_UI";
+		public const string SHOW_COINS_VFX = "SHOW_COINS_VFX";
 
 		/// <summary>
 		/// false takes the machine's focus for the owner, true gives it back.
@@ -31,6 +33,34 @@ namespace SlotMachine
 			param.AddParameter("coins", SlotPlayerManager.Coins);
 			param.AddParameter("delay", delay);
 			EventBroadcaster.Instance.PostEvent(UPDATE_COINS_UI, param);
+		}
+	
+		public static void UpdatePlayerGemsUI()
+		{
+			EventBroadcaster.Instance.PostEvent(UPDATE_GEMS_UI);
+		}
+
+		/// <summary>
+		/// Has the HUD burst coins into the coins counter.
+		/// </summary>
+		public static void ShowCoinsWonVFX(VFXCoins.Modes mode)
+		{
+			Parameters param = new Parameters();
+			param.AddParameter("mode", mode);
+			EventBroadcaster.Instance.PostEvent(SHOW_COINS_VFX, param);
+		}
+
+		/// <summary>
+		/// Has the HUD burst coins from one point to another after the delay, in seconds.
+		/// </summary>
+		public static void ShowCoinsVFX(UnityEngine.Vector3 from, UnityEngine.Vector3 to, VFXCoins.Modes mode, float delay)
+		{
+			Parameters param = new Parameters();
+			param.AddParameter("from", from);
+			param.AddParameter("to", to);
+			param.AddParameter("mode", mode);
+			param.AddParameter("delay", delay);
+			EventBroadcaster.Instance.PostEvent(SHOW_COINS_VFX, param);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SlotMachine.DoubleWin;
 using SlotMachine.Effects;
 using SlotMachine.Math;
 using SlotMachine.Reels;
@@ -40,14 +41,29 @@ namespace SlotMachine
 		{
 			instance = this;
 			CurrentState = InGameState.LOADING;
+			EventBroadcaster.Instance.AddObserver("SHOW_GAMBLE_WINNINGS", ShowGamble);
+			EventBroadcaster.Instance.AddObserver("GAMBLE_WINNINGS_HIDDEN", OnGambleHidden);
 		}
 
 		private void OnDestroy()
 		{
+			EventBroadcaster.Instance.RemoveActionAtObserver("SHOW_GAMBLE_WINNINGS", ShowGamble);
+			EventBroadcaster.Instance.RemoveActionAtObserver("GAMBLE_WINNINGS_HIDDEN", OnGambleHidden);
 			if (instance == this)
 			{
 				instance = null;
 			}
+		}
+
+		private void ShowGamble(Parameters param)
+		{
+			CurrentState = InGameState.GAMBLE_STATE;
+			UIRootManager.GetInstance().Show(DoubleWinPopup.NAME);
+		}
+
+		private void OnGambleHidden(Parameters param)
+		{
+			CurrentState = InGameState.IDLE;
 		}
 
 		public void SetFocus(bool focus, string owner)

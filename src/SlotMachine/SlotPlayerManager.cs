@@ -1,5 +1,7 @@
 using System;
 using UnityEngine;
+using UnityEngine.Purchasing;
+using Velrivex.Events;
 
 namespace SlotMachine
 {
@@ -18,6 +20,7 @@ namespace SlotMachine
 		}
 
 		private static SlotPlayerManager instance;
+		private bool debugMode;
 		public static SlotPlayerManager Instance
 		{
 			get { return instance; }
@@ -59,6 +62,35 @@ namespace SlotMachine
 			{
 				SlotEventUtils.UpdatePlayerCoinsUI(0f);
 			}
+		}
+	
+		/// <summary>
+		/// Buys the product from the app store; its answer is posted as IAP_PURCHASE_SUCCESS or
+		/// IAP_PURCHASE_FAILED with the productId.
+		/// </summary>
+		public void Buy(string productId)
+		{
+			StoreController.InitiatePurchase(productId, (product, reason) =>
+			{
+				Parameters param = new Parameters();
+				param.AddParameter("productId", product);
+				param.AddParameter("reason", reason);
+				EventBroadcaster.Instance.PostEvent("IAP_PURCHASE_FAILED", param);
+			});
+		}
+
+		/// <summary>
+		/// The debug mode grants a second chance without gems; it is off unless the game's debug
+		/// tools turn it on.
+		/// </summary>
+		public bool IsDebugMode()
+		{
+			return debugMode;
+		}
+
+		public void SetDebugMode(bool on)
+		{
+			debugMode = on;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for Unity's UI (UnityEngine.UI: Text, Image, Button), UnityEngine.Events.UnityEvent and
-// Unity IAP's PurchaseFailureReason. Nothing is drawn: each keeps what is set on it.
+// Unity IAP (UnityEngine.Purchasing: PurchaseFailureReason and a store that sells nothing). Nothing
+// is drawn: each keeps what is set on it.
 using System.Collections.Generic;
 
 namespace UnityEngine.UI
@@ -45,6 +46,21 @@ namespace UnityEngine.Purchasing
 {
 	public enum PurchaseFailureReason
 	{
-		Unknown
+		PaymentDeclined
+	}
+}
+
+namespace UnityEngine.Purchasing
+{
+	/// <summary>
+	/// Stand-in for the app store's billing: it sells nothing, and answers every purchase as
+	/// failed.
+	/// </summary>
+	public static class StoreController
+	{
+		public static void InitiatePurchase(string productId, System.Action<string, PurchaseFailureReason> onPurchaseFailed)
+		{
+			onPurchaseFailed(productId, PurchaseFailureReason.PaymentDeclined);
+		}
 	}
 }

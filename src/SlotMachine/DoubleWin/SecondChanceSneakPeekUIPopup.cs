@@ -18,11 +18,13 @@ namespace SlotMachine.DoubleWin
 
         #endregion
 
+        public const string NAME = "SECOND_CHANCE_SNEAK_PEEK";
+
         public SecondChanceSneakPeekUIPopup() { }
 
         public override string GetUIKey()
         {
-            return "SECOND_CHANCE_SNEAK_PEEK";
+            return NAME;
         }
 
         public void Setup()
@@ -38,6 +40,8 @@ namespace SlotMachine.DoubleWin
 
         public void StartSneakPeak()
         {
+            OnCloseButtonTapped();
+            ((DoubleWinPopup)UIRootManager.GetInstance().GetPopup(DoubleWinPopup.NAME)).SetupSecondChanceSneakPeek();
         }
     }
 }
