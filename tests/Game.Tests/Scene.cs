@@ -1,34 +1,29 @@
 using System;
 using System.IO;
+using Example;
 using GarlaTor.Core;
 using SlotMachine;
-using SlotMachine.DoubleWin;
 using SlotMachine.Reels;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace Game.Tests
 {
 	/// <summary>
-	/// Builds the scene objects that a machine's scene would hold, as the host does, and takes
-	/// them down after each test.
+	/// The machine's scene as the host builds it, with the shipped theme loaded, taken down after
+	/// each test.
 	/// </summary>
-	public class Scene : IDisposable
+	public class Scene : MachineScene, IDisposable
 	{
-		public readonly GameObject root = new GameObject("Scene");
-
-		public Scene()
+		public Scene() : base(new GameObject("Scene"))
 		{
 			PlayerPrefs.DeleteAll();
 			UnityEngine.Random.InitState(7);
-			Add<ReelDataCenter>("ReelDataCenter").LoadTheme(Machine.LUCKY_CLASSIC_777);
-			Add<ReelHandler>("ReelHandler");
-			Add<BetsManager>("BetsManager");
+			ReelDataCenter.Instance.LoadTheme(Machine.LUCKY_CLASSIC_777);
 		}
 
 		/// <summary>
 		/// The five reels under the ReelHandler, with the wilds, the sticky handler and the sound
-		/// managers that the reel visuals use.
+		/// managers that the reel visuals use, without a machine manager.
 		/// </summary>
 		public void AddReels()
 		{
@@ -37,125 +32,6 @@ namespace Game.Tests
 			Add<ResultAdjustmentsHandler>("ResultAdjustments").Initialize();
 			Add<Core.IXRORIOSoundManager>("CasinoSounds");
 			Add<PCSSoundManager>("SlotSounds");
-		}
-
-		/// <summary>
-		/// The reel backgrounds, ids 1 to 5, with the shipped theme's sprite names.
-		/// </summary>
-		public ReelBgGroup AddBackgrounds()
-		{
-			GameObject group = new GameObject("ReelBGs");
-			group.transform.SetParent(root.transform);
-			for (int id = 1; id <= 5; id++)
-			{
-				GameObject bg = new GameObject("ReelBG " + id);
-				bg.transform.SetParent(group.transform);
-				bg.AddComponent<SpriteRenderer>();
-				ReelBg reelBg = bg.AddComponent<ReelBg>();
-				SceneLoader.SetField(reelBg, "id", id);
-				SceneLoader.SetField(reelBg, "normalBGName", "reel_bg_normal");
-				SceneLoader.SetField(reelBg, "bonusGlowBGName", "reel_bg_bonus");
-				SceneLoader.SetField(reelBg, "scatterGlowBGName", "reel_bg_scatter");
-				SceneLoader.SetField(reelBg, "wildGlowBGName", "reel_bg_wild");
-				SceneLoader.SetField(reelBg, "atlasName", "reel_backgrounds");
-			}
-			return group.AddComponent<ReelBgGroup>();
-		}
-
-		/// <summary>
-		/// A machine's scene around the reels, opened on the shipped machine.
-		/// </summary>
-		public SlotMachineManager OpenMachine()
-		{
-			AddReels();
-			Add<SlotPlayerManager>("Player");
-			Services.Register("default", new Velrivex.GarlaTor.impl.UserFlagService());
-			GameObject winAnimation = new GameObject("WinAnimation");
-			winAnimation.AddComponent<Animator>();
-			winAnimation.transform.SetParent(root.transform);
-			SlotMachineManager manager = Add<SlotMachineManager>("SlotMachine");
-			SceneLoader.SetField(manager, "reelBgGroup", AddBackgrounds());
-			SceneLoader.SetField(manager, "winAnimation", winAnimation);
-			manager.OpenMachine(Machine.LUCKY_CLASSIC_777);
-			return manager;
-		}
-
-		public UIRootManager uiRoot;
-		public DoubleWinPopup popup;
-		public DoubleWinGameElement game;
-		public UIDoubleWinElement info;
-		public SecondChanceView store;
-		public UIDoubleWinElement confirmation;
-		public GambleWinningButton button;
-		public SecondChanceSneakPeekUIPopup sneakPeek;
-		public GemPurchasePopup gemPurchase;
-
-		/// <summary>
-		/// A component on a new object under parent, its serialized fields set before it wakes
-		/// (name, value pairs), as a scene loads it.
-		/// </summary>
-		public static T Load<T>(string name, Transform parent, bool active, params object[] fields) where T : Component, new()
-		{
-			GameObject go = new GameObject(name);
-			go.transform.SetParent(parent);
-			go.SetActive(false);
-			T component = go.AddComponent<T>();
-			for (int i = 0; i < fields.Length; i += 2)
-			{
-				SceneLoader.SetField(component, (string)fields[i], fields[i + 1]);
-			}
-			go.SetActive(active);
-			return component;
-		}
-
-		private static T Ui<T>(string name, Transform parent) where T : Component, new()
-		{
-			return Load<T>(name, parent, true);
-		}
-
-		private static GameObject Obj(string name, Transform parent)
-		{
-			GameObject go = new GameObject(name);
-			go.transform.SetParent(parent);
-			return go;
-		}
-
-		/// <summary>
-		/// The machine's scene with the gamble button and the popups of the double win.
-		/// </summary>
-		public void OpenDoubleWin()
-		{
-			OpenMachine();
-			Services.Register("default", new Velrivex.Synchronization.SavePointV2PlayerData());
-			uiRoot = Load<UIRootManager>("UIRoot", root.transform, true);
-			popup = Load<DoubleWinPopup>("DoubleWin", uiRoot.transform, false);
-			Transform p = popup.transform;
-			info = Load<UIDoubleWinElement>("Info", p, true, "onClose", "OnInfoClose");
-			confirmation = Load<UIDoubleWinElement>("Confirmation", p, true, "onClose", "OnPurchaseConfirmationClose");
-			game = Load<DoubleWinGameElement>("Game", p, true, "onClose", "OnDoubleWinClose", "cardText", Ui<Text>("Card", p), "sneakPeekText", Ui<Text>("SneakPeek", p));
-			store = Load<SecondChanceView>("Store", p, true, "onClose", "OnSecondChanceStoreClose", "gemAmount1_text", Ui<Text>("Gems1", p), "gemAmount2_text", Ui<Text>("Gems2", p),
-				"secondChancePurchaseToggle", Ui<ToggleUI>("Toggle", p), "purchaseTakeButton", Ui<Button>("Take", p), "gameElement", game, "doubleWinPopup", popup);
-			SceneLoader.SetField(game, "popup", popup);
-			SceneLoader.SetField(game, "secondChanceStore", store);
-			Animator fx = Ui<Animator>("DoubleWinFxAnimation", Obj("DoubleWinFx", p).transform);
-			foreach (object[] field in new[] {
-				new object[] { "deDoubleWin", game }, new object[] { "deInfo", info }, new object[] { "deSecondChanceStore", store }, new object[] { "dePurchaseConfirmation", confirmation },
-				new object[] { "doubleWinFx", fx.transform.parent.gameObject }, new object[] { "winFx", Obj("WinFx", p) }, new object[] { "winImage", Ui<Image>("WinCard", p) },
-				new object[] { "winSprites", new[] { new Sprite() { name = "doubleup" }, new Sprite() { name = "quadup" } } } })
-			{
-				SceneLoader.SetField(popup, (string)field[0], field[1]);
-			}
-			sneakPeek = Load<SecondChanceSneakPeekUIPopup>("SneakPeek", uiRoot.transform, false, "description", Ui<LocalizedText>("Description", uiRoot.transform));
-			gemPurchase = Load<GemPurchasePopup>("GemPurchase", uiRoot.transform, false, "headerText", Ui<Text>("Header", uiRoot.transform), "itemText", Ui<Text>("Item", uiRoot.transform), "priceText", Ui<Text>("Price", uiRoot.transform));
-			button = Load<GambleWinningButton>("GambleButton", root.transform, true, "showPos", new Vector3(0f, 100f, 0f), "hiddenPos", new Vector3(0f, -100f, 0f),
-				"timerObject", Obj("Timer", root.transform), "timerText", Ui<Text>("TimerText", root.transform), "btnAnim", Obj("ButtonAnimation", root.transform));
-		}
-
-		public T Add<T>(string name) where T : Component, new()
-		{
-			GameObject go = new GameObject(name);
-			go.transform.SetParent(root.transform);
-			return go.AddComponent<T>();
 		}
 
 		/// <summary>
