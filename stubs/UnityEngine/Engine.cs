@@ -24,11 +24,6 @@ namespace UnityEngine
 			Console.WriteLine(message);
 		}
 
-		public static void LogWarning(object message)
-		{
-			Console.WriteLine("Warning: " + message);
-		}
-
 		public static void LogError(object message)
 		{
 			Console.Error.WriteLine("Error: " + message);
@@ -83,11 +78,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			values[key] = value.ToString();
-		}
-
-		public static bool HasKey(string key)
-		{
-			return values.ContainsKey(key);
 		}
 
 		public static void DeleteAll()

@@ -37,11 +37,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void DestroyImmediate(Object obj)
-		{
-			Destroy(obj);
-		}
-
 		/// <summary>
 		/// Copies a GameObject with its children and the fields of its components, as a prefab
 		/// instance would be made.
@@ -131,11 +126,6 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
-		public T GetComponentInChildren<T>()
-		{
-			return gameObject.GetComponentInChildren<T>();
-		}
-
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			return gameObject.GetComponentsInChildren<T>(includeInactive);
@@ -150,12 +140,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
-
-	public class MonoBehaviour : Behaviour
+	public class MonoBehaviour : Component
 	{
 		public MonoBehaviour() { }
 	}
@@ -376,16 +361,6 @@ namespace UnityEngine
 		{
 			get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
 			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
-		}
-
-		public int childCount
-		{
-			get { return Children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return Children[index];
 		}
 
 		public void SetParent(Transform newParent)

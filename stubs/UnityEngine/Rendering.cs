@@ -42,17 +42,10 @@ namespace UnityEngine
 
 	public class AudioSource : MonoBehaviour
 	{
-		public AudioClip clip;
-
 		/// <summary>
 		/// Every clip played through this source, in order.
 		/// </summary>
 		public readonly List<AudioClip> played = new List<AudioClip>();
-
-		public void Play()
-		{
-			played.Add(clip);
-		}
 
 		public void PlayOneShot(AudioClip oneShot)
 		{

@@ -14,12 +14,6 @@ namespace UnityEngine
 	{
 		public float x;
 		public float y;
-
-		public Vector2(float x, float y)
-		{
-			this.x = x;
-			this.y = y;
-		}
 	}
 
 	[Serializable]
