@@ -20,6 +20,7 @@ namespace SlotMachine
 		}
 
 		private static SlotPlayerManager instance;
+		private static long? startingCoins;
 		private bool debugMode;
 		public static SlotPlayerManager Instance
 		{
@@ -35,7 +36,11 @@ namespace SlotMachine
 				{
 					return coins;
 				}
-				return JsonUtility.FromJson<PlayerSettings>(Resources.Load<TextAsset>("PlayerSettings").text).startingCoins;
+				if (!startingCoins.HasValue)
+				{
+					startingCoins = JsonUtility.FromJson<PlayerSettings>(Resources.Load<TextAsset>("PlayerSettings").text).startingCoins;
+				}
+				return startingCoins.Value;
 			}
 		}
 

@@ -3,8 +3,8 @@ using UnityEngine;
 namespace SlotMachine.Reels
 {
 	/// <summary>
-	/// The reels of the open machine (its Reel children, in order) and the data of the items
-	/// they show.
+	/// The reels of the open machine (its Reel children, in order, as found on Awake and after
+	/// BuildReels) and the data of the items they show.
 	/// </summary>
 	public class ReelHandler : MonoBehaviour
 	{
@@ -16,9 +16,12 @@ namespace SlotMachine.Reels
 			get { return instance; }
 		}
 
+		private Reel[] reels;
+
 		private void Awake()
 		{
 			instance = this;
+			reels = GetComponentsInChildren<Reel>(true);
 		}
 
 		private void OnDestroy()
@@ -29,19 +32,14 @@ namespace SlotMachine.Reels
 			}
 		}
 
-		private Reel[] Reels
-		{
-			get { return GetComponentsInChildren<Reel>(true); }
-		}
-
 		public int ReelCount
 		{
-			get { return Reels.Length; }
+			get { return reels.Length; }
 		}
 
 		public Reel GetReel(int reel)
 		{
-			return Reels[reel];
+			return reels[reel];
 		}
 
 		/// <summary>
@@ -56,11 +54,12 @@ namespace SlotMachine.Reels
 				reelObject.transform.localPosition = new Vector3(REEL_SPACING * reel, 0f, 0f);
 				reelObject.AddComponent<Reel>();
 			}
+			reels = GetComponentsInChildren<Reel>(true);
 		}
 
 		public void SpinReels()
 		{
-			foreach (Reel reel in Reels)
+			foreach (Reel reel in reels)
 			{
 				reel.Spin();
 			}
@@ -71,7 +70,6 @@ namespace SlotMachine.Reels
 		/// </summary>
 		public void StopReels(ReelResults result)
 		{
-			Reel[] reels = Reels;
 			int rows = result.resultArray.Length;
 			for (int reel = 0; reel < reels.Length; reel++)
 			{
