@@ -76,7 +76,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void A_sticky_theme_keeps_a_landed_wild_on_the_next_spin()
+		public void A_sticky_wild_on_a_paying_line_plays_its_win_over_its_cell_until_the_next_spin()
 		{
 			ReelDataCenter.Instance.CurrentThemeData.stickyClass = StickyClasses.GENERIC;
 			UnityEngine.Object.Destroy(ResultAdjustmentsHandler.Instance.gameObject);
@@ -84,9 +84,14 @@ namespace Game.Tests
 			scene.StartSwrve("{ \"onboarding_machine_53\": { \"output_spin_1\": \"3,3,4,3,3\", \"output_spin_2\": \"10,10,10,10,10\" } }");
 
 			machine.Spin();
-			machine.Spin();
+			GameObject sticky = ResultAdjustmentsHandler.Instance.GetStickyBehaviour.GetStickyVisuals["1,2"];
+			GameObject cell = ReelHandler.Instance.GetReel(2).GetItemObject(ReelResultHandler.Instance.GetLatestResult().resultReelItemArray[1][2]);
+			Assert.Equal(cell.transform.position, sticky.transform.position);
+			Assert.Equal(GenericStickyBehaviour.ANIM_WIN, sticky.GetComponent<Animator>().playedState);
 
+			machine.Spin();
 			Assert.Equal(new[] { 6, 3, 0, 4, 4 }, ReelResultHandler.Instance.GetLatestResult().resultArray[1]);
+			Assert.Equal(GenericStickyBehaviour.ANIM_IDLE, sticky.GetComponent<Animator>().playedState);
 		}
 	}
 }

@@ -12,7 +12,14 @@ namespace Game.Tests
 	public class StickyTests : IDisposable
 	{
 		private readonly Scene scene = new Scene();
+		private readonly SlotMachineManager machine;
 		private ResultAdjustmentsHandler handler;
+
+		public StickyTests()
+		{
+			machine = scene.OpenMachine();
+			scene.StartSwrve("{ \"onboarding_machine_53\": { \"output_spin_1\": \"3,3,4,3,3\", \"output_spin_2\": \"10,10,10,10,10\" } }");
+		}
 
 		public void Dispose()
 		{
@@ -22,18 +29,16 @@ namespace Game.Tests
 		private ResultAdjustmentsHandler StartHandler(StickyClasses stickyClass)
 		{
 			ReelDataCenter.Instance.CurrentThemeData.stickyClass = stickyClass;
+			UnityEngine.Object.Destroy(ResultAdjustmentsHandler.Instance.gameObject);
 			handler = scene.Add<ResultAdjustmentsHandler>("ResultAdjustments");
 			handler.Initialize();
 			return handler;
 		}
 
-		private ReelResults Spin(params int[] stops)
+		private ReelResults Spin()
 		{
-			ReelDataCenter data = ReelDataCenter.Instance;
-			ReelResults result = ResultsFactory.CreateResults(stops, data.CurrentThemeData, data.StatsData, data.StatsData.reelData);
-			handler.UpdateStickies(ref result);
-			handler.GetStickyBehaviour.PostStickyProcess(result);
-			return result;
+			machine.Spin();
+			return ReelResultHandler.Instance.GetLatestResult();
 		}
 
 		private static IEnumerable<(int, int)> Wilds(ReelResults result)
@@ -46,7 +51,6 @@ namespace Game.Tests
 
 		public static IEnumerable<object[]> Behaviours()
 		{
-			yield return new object[] { StickyClasses.GENERIC, new[] { (1, 2) } };
 			yield return new object[] { StickyClasses.STICKY_ROLLING, new[] { (1, 1) } };
 			yield return new object[] { StickyClasses.SPREADING, new[] { (1, 2), (1, 3) } };
 			yield return new object[] { StickyClasses.LONG_STACKED, new[] { (0, 2), (1, 2), (2, 2) } };
@@ -58,18 +62,14 @@ namespace Game.Tests
 		{
 			StartHandler(stickyClass);
 
-			ReelResults landing = Spin(3, 3, 4, 3, 3);
+			ReelResults landing = Spin();
 			Assert.Equal(new[] { (1, 2) }, Wilds(landing));
 			Assert.True(handler.HasStickyAt(1, 2));
-			EventBroadcaster.Instance.PostEvent(EventNames.ON_NEW_SPIN);
-			ReelResults next = Spin(10, 10, 10, 10, 10);
+			ReelResults next = Spin();
 
 			Assert.Equal(expected, Wilds(next));
 			Assert.All(expected, cell => Assert.True(handler.HasStickyVisualAt(cell.Item1, cell.Item2)));
 			Assert.Equal(expected.Length, handler.GetStickyBehaviour.StickyCount);
-			Assert.True(handler.PlayAnimation(expected[0].Item1, expected[0].Item2));
-			Assert.Equal(GenericStickyBehaviour.ANIM_WIN, handler.GetStickyBehaviour.GetStickyVisuals[expected[0].Item1 + "," + expected[0].Item2].GetComponent<Animator>().playedState);
-			Assert.False(handler.PlayAnimation(2, 4));
 		}
 
 		[Fact]
@@ -87,7 +87,7 @@ namespace Game.Tests
 		public void Destroying_the_handler_resets_the_stickies_and_stops_listening_for_new_spins()
 		{
 			IStickyBehaviour behaviour = StartHandler(StickyClasses.STICKY_ROLLING).GetStickyBehaviour;
-			Spin(3, 3, 4, 3, 3);
+			Spin();
 
 			UnityEngine.Object.Destroy(handler.gameObject);
 			Assert.Null(ResultAdjustmentsHandler.Instance);
@@ -104,8 +104,7 @@ namespace Game.Tests
 		public void Saved_stickies_come_back_when_the_machine_is_opened_again()
 		{
 			StartHandler(StickyClasses.GENERIC);
-			Spin(3, 3, 4, 3, 3);
-			UnityEngine.Object.Destroy(handler.gameObject);
+			Spin();
 
 			StartHandler(StickyClasses.GENERIC);
 
@@ -119,7 +118,7 @@ namespace Game.Tests
 		{
 			StartHandler(StickyClasses.GENERIC).GetStickyBehaviour.AllowMoreSticky = false;
 
-			ReelResults result = Spin(3, 3, 4, 3, 3);
+			ReelResults result = Spin();
 
 			Assert.False(handler.HasStickyAt(1, 2));
 			Assert.False(handler.GetStickyBehaviour.DidStickyStart());

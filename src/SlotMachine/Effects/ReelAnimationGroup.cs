@@ -1,12 +1,14 @@
 using System.Collections.Generic;
 using SlotMachine.Reels;
+using SlotMachine.Reels.Analysis;
 using UnityEngine;
 
 namespace SlotMachine.Effects
 {
 	/// <summary>
 	/// The win animations of the reels: one ItemAnimationGroup per item of the open theme, and
-	/// the cells whose reel objects are hidden behind a playing animation.
+	/// the cells whose reel objects are hidden behind a playing animation; the stickies' win
+	/// animations play and stop with them.
 	/// </summary>
 	public class ReelAnimationGroup
 	{
@@ -48,7 +50,8 @@ namespace SlotMachine.Effects
 		}
 
 		/// <summary>
-		/// Plays every paying line of the result at once.
+		/// Plays every paying line of the result at once, and the sticky's animation on each
+		/// winning cell where a sticky visual sits.
 		/// </summary>
 		public void PlayLines(ReelResults results)
 		{
@@ -58,6 +61,17 @@ namespace SlotMachine.Effects
 			foreach (ItemAnimationGroup group in itemGroups)
 			{
 				group.PlayAnimations(fxData, results, lines, this);
+			}
+			foreach (LineResultData line in results.lineResults)
+			{
+				for (int reel = 0; reel < line.ItemMatches.Length; reel++)
+				{
+					int row = line.LineData.resultCoords[reel];
+					if (line.ItemMatches[reel] && ResultAdjustmentsHandler.Instance.HasStickyVisualAt(row, reel))
+					{
+						ResultAdjustmentsHandler.Instance.PlayAnimation(row, reel);
+					}
+				}
 			}
 		}
 
@@ -82,6 +96,7 @@ namespace SlotMachine.Effects
 			}
 			hiddenObjects.Clear();
 			hiddenResults.Clear();
+			ResultAdjustmentsHandler.Instance.StopAnimations();
 		}
 	}
 }

@@ -250,7 +250,7 @@ namespace SlotMachine.Reels
 		}
 
 		/// <summary>
-		/// Counts the stickies, gives each its visual and saves the matrix.
+		/// Counts the stickies, gives each its visual over its reel cell and saves the matrix.
 		/// </summary>
 		private void Refresh()
 		{
@@ -268,8 +268,8 @@ namespace SlotMachine.Reels
 						if (!hasVisual)
 						{
 							visual = new GameObject("Sticky " + key);
-							visual.transform.SetParent(stickyParent != null ? stickyParent.transform : null);
-							visual.transform.localPosition = new Vector3(reel, -row, 0f);
+							visual.transform.SetParent(stickyParent.transform);
+							visual.transform.position = ReelHandler.Instance.GetReel(reel).transform.position + new Vector3(0f, -Reel.ROW_HEIGHT * row, 0f);
 							visual.AddComponent<Animator>();
 							visual.SetActive(visualsVisible);
 							stickyVisuals.Add(key, visual);
