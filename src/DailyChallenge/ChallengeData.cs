@@ -58,7 +58,7 @@ namespace DailyChallenge
 		{
 			for (int i = 0; i < segments.Length && goals.Count > 0; ++i)
 			{
-				segments[i].goal = (int)ForSegment(goals, i);
+				segments[i].goal = ForSegment(goals, i);
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace DailyChallenge
 		{
 			for (int i = 0; i < segments.Length && triggers.Count > 0; ++i)
 			{
-				segments[i].trigger = (int)ForSegment(triggers, i);
+				segments[i].trigger = ForSegment(triggers, i);
 			}
 		}
 

@@ -13,8 +13,8 @@ namespace DailyChallenge
 		}
 
 		public int id;
-		public int goal;
-		public int trigger;
+		public long goal;
+		public long trigger;
 		public RewardType rewardType;
 		public long reward;
 

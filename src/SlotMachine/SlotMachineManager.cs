@@ -163,12 +163,12 @@ namespace SlotMachine
 		}
 
 		/// <summary>
-		/// Each reel's background glows for a bonus, scatter, wild or jackpot that it shows, in
-		/// that order.
+		/// Each reel's background glows for a bonus, scatter, wild, joker or jackpot that it shows,
+		/// in that order.
 		/// </summary>
 		private void HighlightBackgrounds(ReelResults result, ReelStatsData stats)
 		{
-			ReelItemType[] glows = { ReelItemType.BONUS, ReelItemType.SCATTER, ReelItemType.WILD, ReelItemType.JACKPOT };
+			ReelItemType[] glows = { ReelItemType.BONUS, ReelItemType.SCATTER, ReelItemType.WILD, ReelItemType.JOKER, ReelItemType.JACKPOT };
 			for (int reel = 0; reel < result.ReelCount; reel++)
 			{
 				foreach (ReelItemType glow in glows)

@@ -28,12 +28,12 @@ namespace Game.Tests
 
 			Assert.Equal(new[] { "lvl_1_15", "lvl_16_30", "lvl_31_50", "lvl_51_99", "lvl_100_499", "lvl_500_1000000" }, data.segmentation.Select(s => s.id));
 			ChallengeData spins = Challenge(data, ChallengeIDs.PLAY_SPINS);
-			Assert.Equal(new[] { 300, 400, 500, 500, 500, 500 }, spins.segments.Select(s => s.goal));
+			Assert.Equal(new long[] { 300, 400, 500, 500, 500, 500 }, spins.segments.Select(s => s.goal));
 			Assert.Equal(new long[] { 750, 1500, 2500, 2500, 5000, 5000 }, spins.segments.Select(s => s.reward));
 			Assert.All(spins.segments, s => Assert.Equal(RewardType.COINS, s.rewardType));
 			ChallengeData bet = Challenge(data, ChallengeIDs.SPIN_WITH_BET_AMOUNT);
 			Assert.Equal(16, bet.level.min);
-			Assert.Equal(new[] { 500, 500, 3000, 3000, 3000, 3000 }, bet.segments.Select(s => s.trigger));
+			Assert.Equal(new long[] { 500, 500, 3000, 3000, 3000, 3000 }, bet.segments.Select(s => s.trigger));
 			Assert.Equal(RewardType.CARD_BRONZE, bet.segments[5].rewardType);
 			ChallengeData scratch = Challenge(data, ChallengeIDs.USE_SRATCHCARDS);
 			Assert.Equal((31, 50), (scratch.level.min, scratch.level.max));
@@ -47,7 +47,7 @@ namespace Game.Tests
 		public void The_remote_resource_replaces_the_bands_and_a_challenges_settings(string segments, string[] bands)
 		{
 			scene.StartSwrve("{ \"dailychallenge\": { \"segments\": \"" + segments + "\", " +
-				"\"PLAY_SPINS_goals\": \"100,200\", \"PLAY_SPINS_triggers\": \"2\", \"PLAY_SPINS_range\": \"5, 40\", " +
+				"\"PLAY_SPINS_goals\": \"100,5000000000\", \"PLAY_SPINS_triggers\": \"2\", \"PLAY_SPINS_range\": \"5, 40\", " +
 				"\"PLAY_SPINS_rewards\": \"10,20\", \"PLAY_SPINS_rewardtype\": \" gems ,Card_Bronze\", " +
 				"\"GET_BIG_WIN_rewards\": \"9\" } }");
 			DailyChallengeData data = ChallengesFactory.CreateData();
@@ -57,7 +57,7 @@ namespace Game.Tests
 			Assert.Equal(bands, data.segmentation.Select(s => s.id));
 			ChallengeData spins = Challenge(data, ChallengeIDs.PLAY_SPINS);
 			Assert.Equal((5, 40), (spins.level.min, spins.level.max));
-			Assert.Equal(new[] { 100, 200, 200, 200, 200, 200 }, spins.segments.Select(s => s.goal));
+			Assert.Equal(new long[] { 100, 5000000000, 5000000000, 5000000000, 5000000000, 5000000000 }, spins.segments.Select(s => s.goal));
 			Assert.All(spins.segments, s => Assert.Equal(2, s.trigger));
 			Assert.Equal(new long[] { 10, 20, 20, 20, 20, 20 }, spins.segments.Select(s => s.reward));
 			Assert.Equal(new[] { RewardType.GEMS, RewardType.CARD_BRONZE }, spins.segments.Take(2).Select(s => s.rewardType));

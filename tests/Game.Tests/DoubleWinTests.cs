@@ -135,7 +135,7 @@ namespace Game.Tests
 			Assert.True(scene.sneakPeek.gameObject.activeSelf);
 			Assert.Equal("Sneak peek! See the colour of the next card before you pick.", Child(scene.uiRoot, "Description").GetComponent<LocalizedText>().text);
 
-			scene.sneakPeek.OnCloseClicked();
+			scene.uiRoot.OnBackButton();
 			Assert.False(scene.sneakPeek.gameObject.activeSelf);
 			CardColor peeked = (CardColor)Enum.Parse(typeof(CardColor), Child(scene.popup, "SneakPeek").GetComponent<Text>().text);
 			scene.game.PickColor(peeked);

@@ -24,7 +24,7 @@ namespace SlotMachine.DoubleWin
 
         public override string GetUIKey()
         {
-            return NAME;
+            return "SECOND_CHANCE_SNEAK_PEEK";
         }
 
         public void Setup()
@@ -38,10 +38,15 @@ namespace SlotMachine.DoubleWin
             StartSneakPeak();
         }
 
+        public override void BackButtonPressed()
+        {
+            OnCloseClicked( true );
+        }
+
         public void StartSneakPeak()
         {
             OnCloseButtonTapped();
-            ((DoubleWinPopup)UIRootManager.GetInstance().GetPopup(DoubleWinPopup.NAME)).SetupSecondChanceSneakPeek();
+            ( ( DoubleWinPopup ) UIRootManager.GetInstance().GetPopup( DoubleWinPopup.NAME ) ).SetupSecondChanceSneakPeek();
         }
     }
 }
