@@ -21,7 +21,6 @@ namespace SlotMachine
 
 		private static SlotPlayerManager instance;
 		private static long? startingCoins;
-		private bool debugMode;
 		public static SlotPlayerManager Instance
 		{
 			get { return instance; }
@@ -85,17 +84,12 @@ namespace SlotMachine
 		}
 
 		/// <summary>
-		/// The debug mode grants a second chance without gems; it is off unless the game's debug
-		/// tools turn it on.
+		/// The debug mode grants a second chance without gems; without the game's debug tools it
+		/// is off.
 		/// </summary>
 		public bool IsDebugMode()
 		{
-			return debugMode;
-		}
-
-		public void SetDebugMode(bool on)
-		{
-			debugMode = on;
+			return false;
 		}
 	}
 }

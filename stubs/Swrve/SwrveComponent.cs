@@ -47,7 +47,7 @@ public class SwrveSDK
 	/// <summary>
 	/// Reads { resource: { attribute: value } }; a value that is not a string keeps its JSON text.
 	/// </summary>
-	public static Dictionary<string, Dictionary<string, string>> ReadResources(string json)
+	private static Dictionary<string, Dictionary<string, string>> ReadResources(string json)
 	{
 		Dictionary<string, Dictionary<string, string>> resources = new Dictionary<string, Dictionary<string, string>>();
 		using (JsonDocument document = JsonDocument.Parse(json))

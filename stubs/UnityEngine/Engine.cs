@@ -123,11 +123,8 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
-		public readonly float seconds;
-
 		public WaitForSeconds(float seconds)
 		{
-			this.seconds = seconds;
 		}
 	}
 }

@@ -19,42 +19,21 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Destroys a GameObject with its components and children, or one component; each
-		/// destroyed component gets its OnDestroy call.
+		/// Destroys a GameObject with its components and children; each destroyed component gets
+		/// its OnDestroy call.
 		/// </summary>
-		public static void Destroy(Object obj)
+		public static void Destroy(GameObject obj)
 		{
-			GameObject go = obj as GameObject;
-			if (go != null)
-			{
-				go.DestroyObject();
-				return;
-			}
-			Component component = obj as Component;
-			if (component != null && component.gameObject != null)
-			{
-				component.gameObject.RemoveComponent(component);
-			}
+			obj.DestroyObject();
 		}
 
 		/// <summary>
 		/// Copies a GameObject with its children and the fields of its components, as a prefab
 		/// instance would be made.
 		/// </summary>
-		public static T Instantiate<T>(T original, Transform parent = null) where T : Object
+		public static GameObject Instantiate(GameObject original, Transform parent)
 		{
-			GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-			GameObject copy = source.CloneObject(parent);
-			if (original is GameObject)
-			{
-				return copy as T;
-			}
-			return copy.GetComponents<Component>()[Array.IndexOf(source.GetComponents<Component>(), original as Component)] as T;
-		}
-
-		public override string ToString()
-		{
-			return name;
+			return original.CloneObject(parent);
 		}
 
 		internal static void CallMessage(object target, string method, object argument, bool withArgument)
@@ -76,11 +55,6 @@ namespace UnityEngine
 					if (parameters.Length == 1 && withArgument && (argument == null || parameters[0].ParameterType.IsInstanceOfType(argument)))
 					{
 						info.Invoke(target, new object[] { argument });
-						return;
-					}
-					if (parameters.Length == 1 && !withArgument && parameters[0].HasDefaultValue)
-					{
-						info.Invoke(target, new object[] { parameters[0].DefaultValue });
 						return;
 					}
 				}
@@ -150,8 +124,6 @@ namespace UnityEngine
 		private readonly List<Component> components = new List<Component>();
 		private readonly List<Component> waitingForAwake = new List<Component>();
 		private bool active = true;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -281,15 +253,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal void RemoveComponent(Component component)
-		{
-			if (components.Remove(component))
-			{
-				waitingForAwake.Remove(component);
-				CallMessage(component, "OnDestroy", null, false);
-			}
-		}
-
 		internal void DestroyObject()
 		{
 			foreach (Transform child in transform.Children.ToArray())
@@ -354,7 +317,6 @@ namespace UnityEngine
 		public Transform parent
 		{
 			get { return parentTransform; }
-			set { SetParent(value); }
 		}
 
 		public Vector3 position

@@ -27,11 +27,6 @@ namespace UnityEngine.Events
 	{
 		private readonly List<System.Action> listeners = new List<System.Action>();
 
-		public void AddListener(System.Action call)
-		{
-			listeners.Add(call);
-		}
-
 		public void Invoke()
 		{
 			foreach (System.Action call in listeners.ToArray())

@@ -41,7 +41,6 @@ namespace UnityEngine
 
 		public override bool Equals(object other) { return other is Vector3 v && v == this; }
 		public override int GetHashCode() { return HashCode.Combine(x, y, z); }
-		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
 	}
 
 	[Serializable]
@@ -72,6 +71,5 @@ namespace UnityEngine
 
 		public override bool Equals(object other) { return other is Color c && c == this; }
 		public override int GetHashCode() { return HashCode.Combine(r, g, b, a); }
-		public override string ToString() { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
 	}
 }

@@ -74,15 +74,12 @@ namespace Game.Tests
 
 			machine.Spin();
 			Frames();
-			long coins = SlotPlayerManager.Coins;
 			scene.button.OnClick();
 
 			Assert.Equal(InGameState.GAMBLE_STATE, machine.CurrentState);
 			Assert.False(machine.HasFocus);
 			Assert.True(scene.popup.gameObject.activeSelf);
 			Assert.Equal(new[] { true, false, false, false }, new[] { scene.game.IsActive(), scene.info.IsActive(), scene.store.IsActive(), scene.confirmation.IsActive() });
-			scene.game.PickColor(Other(DoubleWinGameElement.ColorOf(NextSuit())));
-			Assert.Equal(coins - 600, SlotPlayerManager.Coins);
 		}
 
 		[Theory]

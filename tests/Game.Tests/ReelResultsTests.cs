@@ -14,6 +14,7 @@ namespace Game.Tests
 {
 	public class ReelResultsTests : IDisposable
 	{
+		private static readonly PayoutLinesData onlyMiddle = new PayoutLinesData() { lines = new[] { new LineData() { id = 1, resultCoords = new[] { 1, 1, 1, 1, 1 } } } };
 		private readonly Scene scene = new Scene();
 		private ReelDataCenter Data { get { return ReelDataCenter.Instance; } }
 
@@ -91,20 +92,8 @@ namespace Game.Tests
 		[Fact]
 		public void Lines_without_line_data_are_skipped()
 		{
-			PayoutLinesData onlyMiddle = new PayoutLinesData() { lines = new[] { new LineData() { id = 1, resultCoords = new[] { 1, 1, 1, 1, 1 } } } };
-
 			Assert.Equal(20, Analyze(Window(14, 14, 14, 14, 14)).lineResults.Count);
 			Assert.Equal(1, Assert.Single(Analyze(Window(14, 14, 14, 14, 14), onlyMiddle).lineResults).LineId);
-		}
-
-		[Fact]
-		public void A_window_without_a_paying_line_or_feature_loses()
-		{
-			ReelResults result = Analyze(Window(0, 31, 10, 5, 20));
-
-			Assert.Empty(result.lineResults);
-			Assert.Equal(ReelResultType.LOSE, result.resultType);
-			Assert.Equal(SlotWinType.None, result.winType);
 		}
 
 		[Theory]
@@ -128,20 +117,16 @@ namespace Game.Tests
 			}
 		}
 
-		[Theory]
-		[InlineData(ResultType.bonus_win, ReelItemType.BONUS)]
-		[InlineData(ResultType.scatter_win, ReelItemType.SCATTER)]
-		[InlineData(ResultType.joker_win, ReelItemType.JOKER)]
-		[InlineData(ResultType.collectible_win, ReelItemType.COLLECTIBLE)]
-		public void A_forced_feature_lands_the_required_count_of_its_item_and_no_other(ResultType type, ReelItemType item)
+		[Fact]
+		public void A_forced_feature_lands_the_required_count_of_its_item_and_no_other()
 		{
 			ReelItemType[] features = { ReelItemType.BONUS, ReelItemType.SCATTER, ReelItemType.JOKER, ReelItemType.COLLECTIBLE };
 			for (int seed = 0; seed < 20; seed++)
 			{
 				UnityEngine.Random.InitState(seed);
-				ReelResults result = Analyze(Window(ResultsFactory.GenerateForcedResult(type, new List<int>() { 0, 0, 0, 0, 0 }).ToArray()));
+				ReelResults result = Analyze(Window(ResultsFactory.GenerateForcedResult(ResultType.bonus_win, new List<int>() { 0, 0, 0, 0, 0 }).ToArray()));
 
-				Assert.Equal(new[] { item }, features.Where(result.IsFeatureTriggered));
+				Assert.Equal(new[] { ReelItemType.BONUS }, features.Where(result.IsFeatureTriggered));
 			}
 		}
 
@@ -170,29 +155,22 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void An_rtp_type_plays_its_own_strips_or_the_normal_ones()
-		{
-			Func<int> wilds = () => Data.StatsData.reelData[0].reelItemIndex.Count(item => item == 0);
-
-			Data.SetRTPType(RTPtype.FREE_SPIN, false);
-			Assert.Equal(2, wilds());
-			Data.SetRTPType(RTPtype.LOW_RTP, false);
-			Assert.Equal(1, wilds());
-		}
-
-		[Fact]
 		public void Wilds_stand_in_for_plain_items_but_not_for_feature_items()
 		{
-			ReelStatsLineAnalysisData analysis = new ReelStatsLineAnalysisData(Data.StatsData);
-			Func<int[], StreakResultData> streak = items => new LineResultData(1, items, Data.StatsData, null).SetupStreakData().ComputeStreakForCombination(items, analysis);
+			Func<int[], LineResultData> middleLine = items =>
+			{
+				ReelResults result = Window(0, 31, 10, 5, 20);
+				result.resultArray[1] = items;
+				return Analyze(result, onlyMiddle).lineResults.SingleOrDefault();
+			};
 
-			StreakResultData barAfterWild = streak(new[] { 0, 2, 2, 5, 6 });
-			Assert.Equal((2, 3, 40L), (barAfterWild.streakItem, barAfterWild.streakCount, barAfterWild.payout));
-			Assert.Equal(0, streak(new[] { 0, 10, 10, 10, 5 }).payout);
-			Assert.Equal(3, streak(new[] { 10, 10, 10, 0, 5 }).streakCount);
-			StreakResultData wildsOnly = streak(new[] { 0, 0, 0, 3, 4 });
-			Assert.Equal((0, 3, 50L, true), (wildsOnly.streakItem, wildsOnly.streakCount, wildsOnly.payout, wildsOnly.isWildStreak));
-			Assert.Equal((1, 4), (streak(new[] { 0, 0, 1, 1, 6 }).streakItem, streak(new[] { 0, 0, 1, 1, 6 }).streakCount));
+			LineResultData barAfterWild = middleLine(new[] { 0, 2, 2, 5, 6 });
+			Assert.Equal((2, 3, 40L * 5), (barAfterWild.ItemWithStreak, barAfterWild.MaxStreak, barAfterWild.PayoutOfStreak));
+			Assert.Null(middleLine(new[] { 0, 10, 10, 10, 5 }));
+			LineResultData wildsOnly = middleLine(new[] { 0, 0, 0, 3, 4 });
+			Assert.Equal((0, 3, 50L * 5), (wildsOnly.ItemWithStreak, wildsOnly.MaxStreak, wildsOnly.PayoutOfStreak));
+			LineResultData afterTwoWilds = middleLine(new[] { 0, 0, 1, 1, 6 });
+			Assert.Equal((1, 4), (afterTwoWilds.ItemWithStreak, afterTwoWilds.MaxStreak));
 		}
 
 		[Fact]

@@ -125,7 +125,7 @@ namespace Game.Tests
 		{
 			ReelResults result = StoppedOn(1, 1, 1, 1, 1);
 
-			animations.PlayLine(result, 1);
+			animations.itemGroups[1].PlayAnimations(new ReelResultsEffectsData(result), result, 1, animations);
 
 			Assert.True(Animation(1, 1, 2).scaledUp);
 			Assert.Equal(1.2f, Animation(1, 1, 2).scaleUpX);

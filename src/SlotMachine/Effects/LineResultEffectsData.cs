@@ -5,7 +5,6 @@ namespace SlotMachine.Effects
 	/// </summary>
 	public class LineResultEffectsData
 	{
-		public int lineId;
 		public int lineItem;
 		public bool[] matches;
 		public ItemResultEffectsData[] itemsData;

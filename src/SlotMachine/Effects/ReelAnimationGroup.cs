@@ -75,19 +75,6 @@ namespace SlotMachine.Effects
 			}
 		}
 
-		/// <summary>
-		/// Plays one paying line, with the centre scale-up where the line runs through it.
-		/// </summary>
-		public void PlayLine(ReelResults results, int lineId)
-		{
-			StopAnimations();
-			ReelResultsEffectsData fxData = new ReelResultsEffectsData(results);
-			foreach (ItemAnimationGroup group in itemGroups)
-			{
-				group.PlayAnimations(fxData, results, lineId, this);
-			}
-		}
-
 		public void StopAnimations()
 		{
 			foreach (ItemAnimationGroup group in itemGroups)

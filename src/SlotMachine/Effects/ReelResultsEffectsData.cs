@@ -20,7 +20,6 @@ namespace SlotMachine.Effects
 			{
 				LineResultEffectsData lineFx = new LineResultEffectsData()
 				{
-					lineId = line.LineId,
 					lineItem = line.ItemWithStreak,
 					matches = line.ItemMatches,
 					itemsData = new ItemResultEffectsData[line.ItemMatches.Length]
@@ -36,7 +35,6 @@ namespace SlotMachine.Effects
 						itemObject = itemObject,
 						reelPosition = new ReelPosition(row, reel),
 						reelItemIndex = index,
-						indexAdjustment = itemObject != null ? itemObject.slideItem.TileOffset : 0,
 						isWild = stats.IsWildItem(results.resultArray[row][reel])
 					};
 				}

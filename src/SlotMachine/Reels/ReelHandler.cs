@@ -82,10 +82,7 @@ namespace SlotMachine.Reels
 				}
 				reels[reel].Stop(indices, items);
 			}
-			if (WildsHandler.Instance != null)
-			{
-				WildsHandler.Instance.ShowWilds(result);
-			}
+			WildsHandler.Instance.ShowWilds(result);
 		}
 
 		/// <summary>

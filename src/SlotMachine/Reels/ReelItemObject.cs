@@ -14,30 +14,6 @@ namespace SlotMachine.Reels
 		public class SlideItem
 		{
 			public ReelItemTileType tileType = ReelItemTileType.SINGLE;
-
-			/// <summary>
-			/// How many strip indices this tile lies after the first tile of its item.
-			/// </summary>
-			public int TileOffset
-			{
-				get
-				{
-					switch (tileType)
-					{
-						case ReelItemTileType.SECOND_HALF:
-						case ReelItemTileType.SECOND_THIRD:
-						case ReelItemTileType.SECOND_FOURTH:
-							return 1;
-						case ReelItemTileType.LAST_THIRD:
-						case ReelItemTileType.THIRD_FOURTH:
-							return 2;
-						case ReelItemTileType.LAST_FOURTH:
-							return 3;
-						default:
-							return 0;
-					}
-				}
-			}
 		}
 
 		public int stripIndex;

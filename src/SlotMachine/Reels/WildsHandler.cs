@@ -72,7 +72,7 @@ namespace SlotMachine.Reels
 		/// </summary>
 		public bool AllowNormalWildAnimationAt(int row, int reel)
 		{
-			return ResultAdjustmentsHandler.Instance == null || !ResultAdjustmentsHandler.Instance.HasStickyVisualAt(row, reel);
+			return !ResultAdjustmentsHandler.Instance.HasStickyVisualAt(row, reel);
 		}
 
 		public void SetWildObjectVisible(bool visible, int row, int reel)
