@@ -269,7 +269,7 @@ namespace SlotMachine.Reels
 						{
 							visual = new GameObject("Sticky " + key);
 							visual.transform.SetParent(stickyParent.transform);
-							visual.transform.position = ReelHandler.Instance.GetReel(reel).transform.position + new Vector3(0f, -Reel.ROW_HEIGHT * row, 0f);
+							visual.transform.position = ReelHandler.Instance.GetReel(reel).CellPosition(row);
 							visual.AddComponent<Animator>();
 							visual.SetActive(visualsVisible);
 							stickyVisuals.Add(key, visual);

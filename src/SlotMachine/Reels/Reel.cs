@@ -31,7 +31,7 @@ namespace SlotMachine.Reels
 				{
 					GameObject cell = new GameObject("Row " + row);
 					cell.transform.SetParent(transform);
-					cell.transform.localPosition = new Vector3(0f, -ROW_HEIGHT * row, 0f);
+					cell.transform.position = CellPosition(row);
 					cells.Add(cell.AddComponent<ReelItemObject>());
 				}
 				cells[row].stripIndex = stripIndices[row];
@@ -39,6 +39,14 @@ namespace SlotMachine.Reels
 				cells[row].ResetLayering();
 			}
 			IsSpinning = false;
+		}
+
+		/// <summary>
+		/// Where the row's cell sits, whether or not the reel has stopped yet.
+		/// </summary>
+		public Vector3 CellPosition(int row)
+		{
+			return transform.position + new Vector3(0f, -ROW_HEIGHT * row, 0f);
 		}
 
 		/// <summary>
