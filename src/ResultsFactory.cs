@@ -357,14 +357,9 @@ public class ResultsFactory {
 	/// <param name="itemIndex">Item index.</param>
 	public static int[] GetColumnItems(ReelStatsData.ReelData reel, int itemIndex, ThemeData themeData) {
 		int[] column = new int[themeData.rowCount];
+		int middleIndex = Mathf.CeilToInt(themeData.rowCount * 0.5f) - 1;
 		for(int i=0; i<themeData.rowCount; i++) {
-			int index = itemIndex + (i-1);
-			if(index < 0) {
-				index = reel.reelItemIndex.Length-1;//last index
-			}
-			if(index >= reel.reelItemIndex.Length) {
-				index = 0;
-			}
+			int index = SlotUtils.GetNormalizedIndex(itemIndex + (i-middleIndex), reel.reelItemIndex.Length);
 			column[i] = reel.reelItemIndex[index];
 		}
 		return column;
@@ -378,14 +373,9 @@ public class ResultsFactory {
 	/// <param name="itemIndex">Item index.</param>
 	public static int[] GetColumnIndeces(ReelStatsData.ReelData reel, int itemIndex, ThemeData themeData) {
 		int[] column = new int[themeData.rowCount];
+		int middleIndex = Mathf.CeilToInt(themeData.rowCount * 0.5f) - 1;
 		for(int i=0; i<themeData.rowCount; i++) {
-			int index = itemIndex + (i-1);
-			if(index < 0) {
-				index = reel.reelItemIndex.Length-1;//last index
-			}
-			if(index >= reel.reelItemIndex.Length) {
-				index = 0;
-			}
+			int index = SlotUtils.GetNormalizedIndex(itemIndex + (i-middleIndex), reel.reelItemIndex.Length);
 			column[i] = index;
 		}
 		return column;
@@ -438,9 +428,10 @@ public class ResultsFactory {
 		for(int j=0; j<reelData.reelItemIndex.Length; j++)
 		{
 			int[] column = GetColumnItems(reelData, itemIndex, themeData);
+			int middleIndex = Mathf.CeilToInt(column.Length * 0.5f) - 1;
 
-			bool twoCovered = statsData.ItemCover(item) == 2 && (column[0] == item || column[2] == item);
-			bool triCovered = statsData.ItemCover(item) == 3 && column[0] == item && column[2] == item;
+			bool twoCovered = statsData.ItemCover(item) == 2 && (column[middleIndex-1] == item || column[middleIndex+1] == item);
+			bool triCovered = statsData.ItemCover(item) == 3 && column[middleIndex-1] == item && column[middleIndex+1] == item;
              
 			if(!statsData.IsItemSingle(item) && !twoCovered && !triCovered)
             {

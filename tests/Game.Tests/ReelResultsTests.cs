@@ -49,6 +49,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void A_five_row_column_is_the_window_that_its_stop_gives_wrapping_past_the_strip_end()
+		{
+			ThemeData theme = Data.CurrentThemeData;
+			theme.rowCount = 5;
+			ReelStatsData.ReelData reel = Data.StatsData.reelData[0];
+			int last = reel.reelItemIndex.Length - 1;
+			ReelResults result = Window(last, last, last, last, last);
+
+			Assert.Equal(result.resultReelItemArray.Select(row => row[0]), ResultsFactory.GetColumnIndeces(reel, last, theme));
+			Assert.Equal(result.resultArray.Select(row => row[0]), ResultsFactory.GetColumnItems(reel, last, theme));
+		}
+
+		[Fact]
 		public void Adjusting_rewrites_the_columns_from_new_stops()
 		{
 			ReelResults result = Window(0, 31, 10, 5, 20);

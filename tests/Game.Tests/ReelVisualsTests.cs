@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Core;
 using SlotMachine;
@@ -99,6 +100,18 @@ namespace Game.Tests
 			}
 			Assert.False(Animation(2, 1, 4).isPlaying);
 			Assert.Equal(3, animations.itemGroups.Sum(group => group.rowAnimations.Sum(row => Enumerable.Range(0, 5).Count(reel => row.GetReelAnimation(reel).isPlaying))));
+		}
+
+		[Fact]
+		public void A_line_whose_effects_lack_a_reels_item_animates_up_to_that_reel()
+		{
+			ReelResults result = StoppedOn(9, 11, 19, 4, 3);
+			ReelResultsEffectsData fx = new ReelResultsEffectsData(result);
+			fx.GetLineFx(1).itemsData[3] = null;
+
+			animations.itemGroups[2].PlayAnimations(fx, result, new List<int>() { 1 }, animations);
+
+			Assert.Equal(new[] { true, true, true, false, false }, Enumerable.Range(0, 5).Select(reel => Animation(2, 1, reel).isPlaying));
 		}
 
 		[Fact]

@@ -101,6 +101,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void Destroying_an_older_handler_leaves_the_newer_one_live()
+		{
+			ResultAdjustmentsHandler older = StartHandler(StickyClasses.STICKY_ROLLING);
+			ResultAdjustmentsHandler newer = scene.Add<ResultAdjustmentsHandler>("ResultAdjustments");
+			newer.Initialize();
+
+			UnityEngine.Object.Destroy(older.gameObject);
+
+			Assert.Same(newer, ResultAdjustmentsHandler.Instance);
+			Assert.True(newer.HasStickyFeature);
+			Assert.False(older.HasStickyFeature);
+		}
+
+		[Fact]
 		public void Saved_stickies_come_back_when_the_machine_is_opened_again()
 		{
 			StartHandler(StickyClasses.GENERIC);

@@ -360,9 +360,9 @@ namespace SlotMachine.Reels
                 animScale.x = temp.Data.VisualData.animationScaleX;
                 animScale.y = temp.Data.VisualData.animationScaleY;
 
-                // The divisor is rowStackedCount itself. It is never zero here, because
-                // checkIfItemMatches finds no reel for a count of zero or less.
-                Vector3 itemPosition = new Vector3(averagePosOfReels / rowStackedCount, itemGO.transform.position.y, itemGO.transform.position.z);
+                // The divisor is the number of reels summed above, the span cut at the last reel. It
+                // is never zero here, because checkIfItemMatches finds no reel for a count of zero or less.
+                Vector3 itemPosition = new Vector3(averagePosOfReels / System.Math.Min(rowStackedCount, ReelHandler.Instance.ReelCount - reelLocation), itemGO.transform.position.y, itemGO.transform.position.z);
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
                 rowAnimations[numRows].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
@@ -445,7 +445,7 @@ namespace SlotMachine.Reels
                 animScale.x = temp.Data.VisualData.animationScaleX;
                 animScale.y = temp.Data.VisualData.animationScaleY;
 
-                Vector3 itemPosition = new Vector3(averagePosOfReels / rowStackedCount, itemGO.transform.position.y, itemGO.transform.position.z);
+                Vector3 itemPosition = new Vector3(averagePosOfReels / System.Math.Min(rowStackedCount, ReelHandler.Instance.ReelCount - reelLocation), itemGO.transform.position.y, itemGO.transform.position.z);
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
                 rowAnimations[numRows].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
@@ -750,7 +750,7 @@ namespace SlotMachine.Reels
                 // so 5 matches visit r = 4, 3, 2, 1, 0.
                 int r = isExpanded ? matchCount - j - 1 : j;
                 ItemResultEffectsData itemFx = lineFx.itemsData[r];
-                logString = logString + string.Format("{0}-{1} item {2}", j, r, itemFx.statsId);
+                logString = logString + string.Format("{0}-{1} item {2}", j, r, itemFx?.statsId);
 
                 // Skip if we don't have a match.
                 if (!lineFx.matches[r] || itemFx == null || itemFx.itemObject == null)

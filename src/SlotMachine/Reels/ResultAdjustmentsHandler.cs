@@ -26,11 +26,11 @@ namespace SlotMachine.Reels {
 
         private void OnDestroy()
         {
-            if(instance != null)
+            Dispose();
+            if(instance == this)
             {
-                instance.Dispose();
+                instance = null;
             }
-            instance = null;
         }
 
         /// <summary>
