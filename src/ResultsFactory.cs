@@ -424,11 +424,11 @@ public class ResultsFactory {
 		ThemeData themeData, bool allowWild = false, bool isStacked = false)
 	{
 		int itemIndex = UnityEngine.Random.Range(0, reelData.reelItemIndex.Length);
+		int middleIndex = Mathf.CeilToInt(themeData.rowCount * 0.5f) - 1;
 		
 		for(int j=0; j<reelData.reelItemIndex.Length; j++)
 		{
 			int[] column = GetColumnItems(reelData, itemIndex, themeData);
-			int middleIndex = Mathf.CeilToInt(column.Length * 0.5f) - 1;
 
 			bool twoCovered = statsData.ItemCover(item) == 2 && (column[middleIndex-1] == item || column[middleIndex+1] == item);
 			bool triCovered = statsData.ItemCover(item) == 3 && column[middleIndex-1] == item && column[middleIndex+1] == item;
