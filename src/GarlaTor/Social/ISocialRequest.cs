@@ -13,7 +13,7 @@ namespace GarlaTor.Social
     /// </summary>
     void SendItem(string message, string[] to, string title, string itemId, Dictionary<string, object> payload = null, Action<bool> onItemSent = null);
 
-    void GetAppLinkURL(Action<string> onCompleteÍ);
+    void GetAppLinkURL(Action<string> onComplete);
 		/// <summary>
 		/// paramKey names the value wanted; paramDelimiter defaults to an equals sign.
 		/// </summary>
