@@ -24,7 +24,7 @@ namespace SlotMachine.DoubleWin
 
         public override string GetUIKey()
         {
-            return "SECOND_CHANCE_SNEAK_PEEK";
+            return NAME;
         }
 
         public void Setup()

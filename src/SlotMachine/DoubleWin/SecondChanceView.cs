@@ -108,8 +108,8 @@ namespace SlotMachine.DoubleWin
 
             // Defaults are set first, so any early return in SetupSwrveValues leaves them in
             // place.
-            instantIAPPrice = 50d;
-            timedIAPPrice = 250;
+            instantIAPPrice = GEM_COST_SINGLE;
+            timedIAPPrice = GEM_COST_TIMED;
             SetupSwrveValues();
 
             if( gemAmount1_text != null )
@@ -274,7 +274,7 @@ namespace SlotMachine.DoubleWin
         /// </summary>
         private void StartPurchaseWithGems( string typeOfSecondChance )
         {
-            PCSSoundManager.Instance.PlaySharedSfx( "purchased_coins" );
+            PCSSoundManager.Instance.PlaySharedSfx( SoundKeys.SFX_PURCHASED_COINS );
 
             if( SlotPlayerManager.Instance.IsDebugMode() )
             {
@@ -301,7 +301,7 @@ namespace SlotMachine.DoubleWin
                     param.AddParameter( "callback", new Action<bool>( GemPurchaseCallback ) );
                     param.AddParameter( "item_id_analytics", typeOfSecondChance );
                     
-                    UIEventManager.FireEvent( "SHOW_GEM_PURCHASE_POPUP", param );
+                    UIEventManager.FireEvent( GemPurchasePopup.SHOW_EVENT, param );
                 }
             }
         }
@@ -352,7 +352,7 @@ namespace SlotMachine.DoubleWin
             // The coin burst plays only for the timed option.
             if( buttonClicked == 2 )
             {
-                PCSSoundManager.Instance.PlaySFX( "coins_burst" );
+                PCSSoundManager.Instance.PlaySFX( SoundKeys.SFX_COIN_BURST );
                 SlotEventUtils.ShowCoinsVFX( Vector3.zero, this.purchaseTakeButton.transform.position, VFXCoins.Modes.NORMAL, 0f );
             }
         }
@@ -437,7 +437,7 @@ namespace SlotMachine.DoubleWin
         /// </summary>
         private void OnPurchaseSuccess()
         {
-            PCSSoundManager.Instance.PlaySFX( "purchased_vip" );
+            PCSSoundManager.Instance.PlaySFX( SoundKeys.SFX_PURCHASED_VIP );
 
             long coins = SlotPlayerManager.Coins;
 

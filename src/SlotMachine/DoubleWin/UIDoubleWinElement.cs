@@ -31,7 +31,7 @@ namespace SlotMachine.DoubleWin
 
         public virtual void OnCloseClicked()
         {
-            PCSSoundManager.Instance.PlaySFX( "button_click" );
+            PCSSoundManager.Instance.PlaySFX( SoundKeys.SFX_BUTTON_CLICK );
             // Sends the onClose method name to the parent, with this element as the argument. If
             // no component there has that method, nothing happens.
             transform.parent.SendMessage( onClose, this, SendMessageOptions.DontRequireReceiver );

@@ -91,13 +91,13 @@ namespace SlotMachine.Reels
                 switch (counter)
                 {
                     case 0:
-                        key = "slotmachine_bonus1";
+                        key = SoundKeys.SFX_SLOTMACHINE_BONUS1;
                         break;
                     case 1:
-                        key = "slotmachine_bonus2";
+                        key = SoundKeys.SFX_SLOTMACHINE_BONUS2;
                         break;
                     default:
-                        key = "slotmachine_bonus3";
+                        key = SoundKeys.SFX_SLOTMACHINE_BONUS3;
                         break;
                 }
                 reelFlag[reelBG.ReelID - 1] = true;
@@ -107,7 +107,7 @@ namespace SlotMachine.Reels
             {
                 // A scatter does not advance the counter. Other item types set no flag, so a later
                 // bonus or scatter on that reel can still sound.
-                key = "slotmachine_scatter";
+                key = SoundKeys.SFX_SLOTMACHINE_SCATTER;
                 reelFlag[reelBG.ReelID - 1] = true;
             }
 
