@@ -284,7 +284,7 @@ public class ResultsFactory {
 	public static bool IsHighPaying(int item)
 	{
 		ReelItemData data = ReelHandler.Instance.GetItemData(item);
-		return data != null ? (data.VisualData != null ? data.VisualData.highPayer : false) : false;
+		return data != null && data.VisualData != null && data.VisualData.highPayer;
 	}
 	
 	/// <summary>
@@ -465,7 +465,7 @@ public class ResultsFactory {
 					}
 				}
 
-				if((itemCount > 2 && isStacked != false) || (itemCount <= 1 && !isStacked)) {
+				if((itemCount > 2 && isStacked) || (itemCount <= 1 && !isStacked)) {
 					return itemIndex;
 
 				} else {

@@ -82,7 +82,7 @@ namespace SlotMachine.DoubleWin
 
             // Back is acted on only when no UI transition is running, and either this popup is the
             // top system view, or there is no system view and it is the top popup.
-            if ((is_idle == true) && ((is_systemtop == true) || (is_noSystem && (is_popupTop != false))))
+            if (is_idle && (is_systemtop || (is_noSystem && is_popupTop)))
             {
                 // From any sub-view, back returns to the game view. Only from the game view does
                 // it close the popup.

@@ -166,7 +166,7 @@ namespace SlotMachine.DoubleWin
                 
                 if( timerText != null )
                 {
-                    if( hasSecondChance == true )
+                    if( hasSecondChance )
                     {
                         TimeSpan timer = second_chance_time + new TimeSpan(1, 0, 0) - DateTime.Now;
                         // Format is m:ss, e.g. 35 min 7 s gives "35:07". Minutes alone is enough

@@ -454,7 +454,7 @@ namespace SlotMachine.DoubleWin
             purchaseTakeButton.interactable = true;
             secondChancePurchaseToggle.gameObject.SetActive(true);
             // The toggle shows false for the single option and true for the timed one.
-            if ((buttonClicked == 1)) secondChancePurchaseToggle.SetToggleView(false);
+            if (buttonClicked == 1) secondChancePurchaseToggle.SetToggleView(false);
             else secondChancePurchaseToggle.SetToggleView(true);
             // The popup flag is set first, then the game element gets the chosen option, then this
             // view hides.

@@ -77,7 +77,7 @@ namespace SlotMachine.Reels
         {
             // Reel IDs are treated as 1-based, so ID 1 uses slot 0 and only IDs 1 to 5 fit. Once a
             // reel has played a bonus or scatter sound, it stays silent for the rest of the spin.
-            if (reelFlag[reelBG.ReelID - 1] == true)
+            if (reelFlag[reelBG.ReelID - 1])
             {
                 return;
             }

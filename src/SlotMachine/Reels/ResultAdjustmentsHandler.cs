@@ -82,7 +82,7 @@ namespace SlotMachine.Reels {
         /// </summary>
         public bool HasStickyFeature
         {
-            get { return stickyBehaviour == null ? false : true; }
+            get { return stickyBehaviour != null; }
         }
 
         /// <summary>
