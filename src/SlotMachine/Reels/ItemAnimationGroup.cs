@@ -179,7 +179,7 @@ namespace SlotMachine.Reels
         /// <param name="itemID"></param>
         public void PlayStackedItem(ReelResults results, int lineId, ReelAnimationGroup parentAnimeGroup, int reelLocation, int itemID)
         {
-            int numRows = 0;
+            int stackedRowGroup = 0;
             int numReels = ReelHandler.Instance.ReelCount;
             //We expect the results.lineResults to be in order from the lowest number to the highest
             LineData ld = LinesHandler.Instance.GetLineData(lineId);
@@ -198,7 +198,7 @@ namespace SlotMachine.Reels
                 {
                     // Only row group 0 is stopped on reels that miss the line, since the stacked
                     // animation lives there.
-                    rowAnimations[numRows].StopAnimationOnReel(r);
+                    rowAnimations[stackedRowGroup].StopAnimationOnReel(r);
                 }
             }
 
@@ -218,12 +218,12 @@ namespace SlotMachine.Reels
                 GameObject itemGO = item != null ? item.gameObject : reelGrp.GetItemObject(resultIndex);
 
                 Vector3 animScale = Vector3.one;
-                ReelItem temp = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
-                animScale.x = temp.Data.VisualData.animationScaleX;
-                animScale.y = temp.Data.VisualData.animationScaleY;
+                ReelItem reelItem = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
+                animScale.x = reelItem.Data.VisualData.animationScaleX;
+                animScale.y = reelItem.Data.VisualData.animationScaleY;
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
-                rowAnimations[numRows].PlayAnimation(reelLocation, itemGO.transform.position, animScale, true, false);
+                rowAnimations[stackedRowGroup].PlayAnimation(reelLocation, itemGO.transform.position, animScale, true, false);
 
                 //Present Play_Animation(s)
                 Parameters param = new Parameters();
@@ -240,7 +240,7 @@ namespace SlotMachine.Reels
         /// </summary>
         public void PlayStackedItem(ReelResults results, List<int> lineList, ReelAnimationGroup parentAnimeGroup, int reelLocation, int itemID)
         {
-            int numRows = 0;
+            int stackedRowGroup = 0;
             int lineId = 0;
             int numReels = ReelHandler.Instance.ReelCount;
             //We expect the results.lineResults to be in order from the lowest number to the highest
@@ -264,7 +264,7 @@ namespace SlotMachine.Reels
                 // If this line doesn't match, stop animations
                 if (!itemMatch[r])
                 {
-                    rowAnimations[numRows].StopAnimationOnReel(r);
+                    rowAnimations[stackedRowGroup].StopAnimationOnReel(r);
                 }
             }
 
@@ -282,12 +282,12 @@ namespace SlotMachine.Reels
                 GameObject itemGO = item != null ? item.gameObject : reelGrp.GetItemObject(resultIndex);
 
                 Vector3 animScale = Vector3.one;
-                ReelItem temp = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
-                animScale.x = temp.Data.VisualData.animationScaleX;
-                animScale.y = temp.Data.VisualData.animationScaleY;
+                ReelItem reelItem = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
+                animScale.x = reelItem.Data.VisualData.animationScaleX;
+                animScale.y = reelItem.Data.VisualData.animationScaleY;
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
-                rowAnimations[numRows].PlayAnimation(reelLocation, itemGO.transform.position, animScale, true, false);
+                rowAnimations[stackedRowGroup].PlayAnimation(reelLocation, itemGO.transform.position, animScale, true, false);
 
                 //Present Play_Animation(s)
                 Parameters param = new Parameters();
@@ -312,7 +312,7 @@ namespace SlotMachine.Reels
             // Reset on every call because the field accumulates the reel x positions below; a
             // leftover sum would shift the next stacked animation.
             averagePosOfReels = 0f;
-            int numRows = 0;
+            int stackedRowGroup = 0;
             int numReels = ReelHandler.Instance.ReelCount;
             //We expect the results.lineResults to be in order from the lowest number to the highest
             LineData ld = LinesHandler.Instance.GetLineData(lineId);
@@ -329,7 +329,7 @@ namespace SlotMachine.Reels
                 // If this line doesn't match, stop animations
                 if (!itemMatch[r])
                 {
-                    rowAnimations[numRows].StopAnimationOnReel(r);
+                    rowAnimations[stackedRowGroup].StopAnimationOnReel(r);
                 }
             }
 
@@ -356,16 +356,16 @@ namespace SlotMachine.Reels
                 GameObject itemGO = item != null ? item.gameObject : reelGrp.GetItemObject(resultIndex);
 
                 Vector3 animScale = Vector3.one;
-                ReelItem temp = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
-                animScale.x = temp.Data.VisualData.animationScaleX;
-                animScale.y = temp.Data.VisualData.animationScaleY;
+                ReelItem reelItem = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
+                animScale.x = reelItem.Data.VisualData.animationScaleX;
+                animScale.y = reelItem.Data.VisualData.animationScaleY;
 
                 // The divisor is the number of reels summed above, the span cut at the last reel. It
                 // is never zero here, because checkIfItemMatches finds no reel for a count of zero or less.
                 Vector3 itemPosition = new Vector3(averagePosOfReels / System.Math.Min(rowStackedCount, ReelHandler.Instance.ReelCount - reelLocation), itemGO.transform.position.y, itemGO.transform.position.z);
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
-                rowAnimations[numRows].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
+                rowAnimations[stackedRowGroup].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
 
                 //Present Play_Animation(s)
                 for (int i = reelLocation; i < reelLocation + rowStackedCount && i < ReelHandler.Instance.ReelCount; i++)
@@ -395,7 +395,7 @@ namespace SlotMachine.Reels
             // Reset for the same reason as in the single-line overload: the sum below must start
             // from zero.
             averagePosOfReels = 0f;
-            int numRows = 0;
+            int stackedRowGroup = 0;
             int lineId = 0;
             int numReels = ReelHandler.Instance.ReelCount;
             //We expect the results.lineResults to be in order from the lowest number to the highest
@@ -417,7 +417,7 @@ namespace SlotMachine.Reels
                 // If this line doesn't match, stop animations
                 if (!itemMatch[r])
                 {
-                    rowAnimations[numRows].StopAnimationOnReel(r);
+                    rowAnimations[stackedRowGroup].StopAnimationOnReel(r);
                 }
             }
 
@@ -441,14 +441,14 @@ namespace SlotMachine.Reels
                 GameObject itemGO = item != null ? item.gameObject : reelGrp.GetItemObject(resultIndex);
 
                 Vector3 animScale = Vector3.one;
-                ReelItem temp = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
-                animScale.x = temp.Data.VisualData.animationScaleX;
-                animScale.y = temp.Data.VisualData.animationScaleY;
+                ReelItem reelItem = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reelLocation);
+                animScale.x = reelItem.Data.VisualData.animationScaleX;
+                animScale.y = reelItem.Data.VisualData.animationScaleY;
 
                 Vector3 itemPosition = new Vector3(averagePosOfReels / System.Math.Min(rowStackedCount, ReelHandler.Instance.ReelCount - reelLocation), itemGO.transform.position.y, itemGO.transform.position.z);
 
                 //Play animation on the rows of the reels (x,0), the same row location for all reels (not progressive increasing rows)
-                rowAnimations[numRows].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
+                rowAnimations[stackedRowGroup].PlayAnimation(reelLocation, itemPosition, animScale, true, false);
 
                 //Present Play_Animation(s)
                 for (int i = reelLocation; i < reelLocation + rowStackedCount && i < ReelHandler.Instance.ReelCount; i++)
@@ -739,8 +739,6 @@ namespace SlotMachine.Reels
                 return;
             }
 
-            string logString = string.Format("AnimationLog Line {0}, item {1} : ", lineId, itemId);
-
             bool isExpanded = lineId >= 1000;
             int matchCount = lineFx.matches.Length;
 
@@ -750,7 +748,6 @@ namespace SlotMachine.Reels
                 // so 5 matches visit r = 4, 3, 2, 1, 0.
                 int r = isExpanded ? matchCount - j - 1 : j;
                 ItemResultEffectsData itemFx = lineFx.itemsData[r];
-                logString = logString + string.Format("{0}-{1} item {2}", j, r, itemFx?.statsId);
 
                 // Skip if we don't have a match.
                 if (!lineFx.matches[r] || itemFx == null || itemFx.itemObject == null)
@@ -781,7 +778,6 @@ namespace SlotMachine.Reels
                 // Only this reel is skipped when the adjusted index finds no object.
                 if (item == null)
                 {
-                    logString += " itemObj null, ";
                     continue;
                 }
 
@@ -877,7 +873,6 @@ namespace SlotMachine.Reels
                                 // symbol is its first tile.
                                 rowAnimations[animationRow].PlayAnimation(reel, item.gameObject.transform.position, animScale, bringToFront);
                             }
-                            logString = logString + j.ToString() + " played, ";
                         }
                     }
                 }
@@ -897,9 +892,9 @@ namespace SlotMachine.Reels
 
             // In case we're an animating item on the reel.
             Vector3 animScale = Vector3.one;
-            ReelItem temp = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reel);
-            animScale.x = temp.Data.VisualData.animationScaleX;
-            animScale.y = temp.Data.VisualData.animationScaleY;
+            ReelItem reelItem = ReelHandler.Instance.GetReelItemOnReel(resultIndex, reel);
+            animScale.x = reelItem.Data.VisualData.animationScaleX;
+            animScale.y = reelItem.Data.VisualData.animationScaleY;
 
             parentAnimeGroup.AddToHiddenObjects(reel, resultIndex);
             parentAnimeGroup.AddToHiddenResults(row, reel);
