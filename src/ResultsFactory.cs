@@ -164,9 +164,8 @@ public class ResultsFactory {
 				break;
 			}
 			
-			int index = i;
-			int resultIndex = output [index];
-			ReelStatsData.ReelData reelData = statsReelsData [index];
+			int resultIndex = output [i];
+			ReelStatsData.ReelData reelData = statsReelsData [i];
 			int[] items = reelData.reelItemIndex;
 			int[] indeces = new int[rows];
 			int[] resultItems = new int[rows];
@@ -177,8 +176,8 @@ public class ResultsFactory {
 				resultItems [j] = items [val];
 				indeces [j] = val;
 			}
-			results.SetReelResult (index, resultItems);
-			results.SetReelItemIndexResult(index, indeces);
+			results.SetReelResult (i, resultItems);
+			results.SetReelItemIndexResult(i, indeces);
 		}
 	}
 
@@ -295,8 +294,6 @@ public class ResultsFactory {
 	/// <param name="reverse">If set to <c>true</c> reverse.</param>
 	public static TPair<int>[] GetSortedPayout(ReelStatsData statsData, bool reverse = true)
 	{
-		TPair<int>[] result=null;
-		
 		List<TPair<int>> indexPayout = new List<TPair<int>>();
 		for (int i=0; i<statsData.reelItemPayout.Length; i++)
 		{
@@ -312,11 +309,7 @@ public class ResultsFactory {
 		if (reverse)
 			indexPayout.Reverse();
 		
-		result = indexPayout.ToArray();
-		indexPayout.Clear();
-		indexPayout = null;
-		
-		return result;
+		return indexPayout.ToArray();
 	}
 	
 	/// <summary>

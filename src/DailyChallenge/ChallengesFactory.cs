@@ -31,11 +31,7 @@ public class ChallengesFactory
 	/// </summary>
 	public static DailyChallengeData CreateData()
 	{
-		ChallengesFactory m_LiveData = new ChallengesFactory();
-
-		DailyChallengeData challengeData;
-
-		challengeData = new DailyChallengeData();		
+		DailyChallengeData challengeData = new DailyChallengeData();		
 		challengeData.segmentation = new List<RawSegmentationData>();
 		challengeData.conditions = new List<RawConditionsData>();
 		challengeData.settings = new RawDCSettings();
@@ -336,7 +332,7 @@ public class ChallengesFactory
 		
 		List<long> result = new List<long>();
 		
-		for(long i = 0; i < items.Length; ++i)
+		for(int i = 0; i < items.Length; ++i)
 		{
 			long value = 0;
 			if(long.TryParse(items[i], out value))

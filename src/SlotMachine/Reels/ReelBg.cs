@@ -132,10 +132,7 @@ namespace SlotMachine.Reels
                     sprRenderer.color = Color.white;
 
                 // Give priority to the sprites of the reel data.
-                Sprite bgSprite = null;
-                // A sprite from the reel data takes priority over the atlas entry of the same
-                // name.
-                bgSprite = ReelHandler.Instance.GetReelData().GetSprite(spriteName);
+                Sprite bgSprite = ReelHandler.Instance.GetReelData().GetSprite(spriteName);
 
                 // Fetch from the Atlas.
                 if (bgSprite==null) bgSprite = AtlasSpriteDictionary.GetSpriteFromAtlas(atlasName, spriteName);

@@ -23,13 +23,12 @@ namespace SlotMachine.Reels {
         /// </summary>
         public List<int> GetOutputFromLocal(List<int> randomOutput, long spinCount)
         {
-            var output = randomOutput;
             if (themeId == -1 || spinCount == -1)
-                return output;
+                return randomOutput;
 
             var resource = Velrivex.Swrve.SwrveLocal.Instance.GetResource(ONBOARDING_OUTPUT_RESOURCE_KEY + themeId);
             if (resource == null)
-                return output;
+                return randomOutput;
 
             string outputString = resource.GetAttribute(ONBOARDING_SPIN_ATTRIBUTE_KEY + spinCount, string.Empty);
             return ParseOutput(outputString, randomOutput);
@@ -37,16 +36,15 @@ namespace SlotMachine.Reels {
 
         public List<int> GetOutputFromRemote(List<int> randomOutput, long spinCount)
         {
-            var output = randomOutput;
             // Skipped once the user has the onboarding_completed flag. It is also skipped when
             // Swrve is not registered.
             if (themeId == -1 || spinCount == -1 || GarlaTor.Core.Services.Get<UserFlagService>("default").HasFlag("onboarding_completed"))
-                return output;
+                return randomOutput;
 
             if (SwrveService.IsRegistered()) {
                 var resource = SwrveComponent.Instance.SDK.ResourceManager.GetResource(ONBOARDING_OUTPUT_RESOURCE_KEY + themeId);
                 if (resource == null)
-                    return output;
+                    return randomOutput;
 
                 string outputString = resource.GetAttribute (ONBOARDING_SPIN_ATTRIBUTE_KEY + spinCount, string.Empty);
                 return ParseOutput (outputString, randomOutput);
@@ -72,7 +70,7 @@ namespace SlotMachine.Reels {
 
             for (var i = 0; i < randomOutput.Count; i++)
             {
-                int itemIndex = randomOutput[i];
+                int itemIndex;
                 // TryParse writes 0 to itemIndex when an entry cannot be parsed, so that reel
                 // stops at 0.
                 int.TryParse(itemIndexStrings[i], out itemIndex);
