@@ -108,8 +108,8 @@ namespace SlotMachine.DoubleWin
 
             // Defaults are set first, so any early return in SetupSwrveValues leaves them in
             // place.
-            instantIAPPrice = GEM_COST_SINGLE;
-            timedIAPPrice = GEM_COST_TIMED;
+            instantIAPPrice = 50d;
+            timedIAPPrice = 250;
             SetupSwrveValues();
 
             if( gemAmount1_text != null )
@@ -301,7 +301,7 @@ namespace SlotMachine.DoubleWin
                     param.AddParameter( "callback", new Action<bool>( GemPurchaseCallback ) );
                     param.AddParameter( "item_id_analytics", typeOfSecondChance );
                     
-                    UIEventManager.FireEvent( GemPurchasePopup.SHOW_EVENT, param );
+                    UIEventManager.FireEvent( "SHOW_GEM_PURCHASE_POPUP", param );
                 }
             }
         }
